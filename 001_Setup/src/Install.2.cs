@@ -290,7 +290,7 @@ namespace Setup
         }
         #endregion
     }
-    static class Program
+    static partial class Program
     {
         public static string Registry_ProductDir = "";
         public static string Registry_ProductKey = "";
@@ -324,14 +324,14 @@ namespace Setup
             #region OSバージョンチェック
             // Application.Exit does not return from Main, so execution carries on after each of
             // these messages.
-            if (!Environment.OSVersion.Platform.Equals(PlatformID.Win32NT))
+            if (!Environment.OSVersion.Platform.Equals(PlatformID.Win32NT) && !Environment.OSVersion.Platform.Equals(PlatformID.Unix))
             {
                 MessageBox.Show("この製品はWindowsシステムしかでインストールできません！");
                 Application.Exit();
             }
 
             // Version 5.1 is XP; only its 32-bit edition is accepted.
-            if ((Environment.OSVersion.Version.Major == 5 && Environment.OSVersion.Version.Minor == 1)) //XP
+            if (Environment.OSVersion.Platform.Equals(PlatformID.Win32NT) && (Environment.OSVersion.Version.Major == 5 && Environment.OSVersion.Version.Minor == 1)) //XP
             {
                 if (Environment.Is64BitOperatingSystem)
                 {
@@ -347,7 +347,7 @@ namespace Setup
                     Registry_UninstallKey = "SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Uninstall\\" + ProductCode;
                 }
             }
-            else if ((Environment.OSVersion.Version.Major == 6 && Environment.OSVersion.Version.Minor > 0)) //7以降
+            else if ((Environment.OSVersion.Version.Major == 6 && Environment.OSVersion.Version.Minor > 0) || Environment.OSVersion.Platform.Equals(PlatformID.Unix)) //7以降, Mono
             {
                 // Both branches set the same registry paths; the 64-bit case differs only in
                 // taking this branch.

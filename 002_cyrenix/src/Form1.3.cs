@@ -18,6 +18,7 @@ using System.Diagnostics;
 using Microsoft.PointOfService;
 
 using Excel = Microsoft.Office.Interop.Excel;
+using Setup;
 
 namespace cyrenix {
     public partial class Form1 : Form{
@@ -328,7 +329,6 @@ namespace cyrenix {
 
 		}
 
-		private IContainer components = null;
 		private string dbSelectNyukinMasteStringrKaiten = "SELECT TNI.id, MNH.name, TNI.nyukin_naiyou, TNI.kingaku, TNI.memo, TNI.date_index FROM TRN_NYUKIN_INFO TNI, M_NYUKIN_HOUHOU MNH WHERE TNI.nyukin_naiyou = MNH.id AND TNI.company_code = '###COMPANYCD###' AND TNI.shop_code = '###SHOPCD###' AND TNI.kaisu = '###KAISU###' AND TNI.kaiten_flg = '1' AND TNI.active_date = '###OLDDATE###'; ";
 		private string dbSelectNyukinMasteStringrGyoumu = "SELECT TNI.id, MNH.name, TNI.nyukin_naiyou, TNI.kingaku, TNI.memo, TNI.date_index FROM TRN_NYUKIN_INFO TNI, M_NYUKIN_HOUHOU MNH WHERE TNI.nyukin_naiyou = MNH.id AND TNI.company_code = '###COMPANYCD###' AND TNI.shop_code = '###SHOPCD###' AND TNI.kaisu = '###KAISU###' AND TNI.kaiten_flg = '0' AND TNI.active_date = '###OLDDATE###'; ";
 		private string dbSelectNyukinCountKaiten = "SELECT count(*) cnt FROM TRN_NYUKIN_INFO TNI, M_NYUKIN_HOUHOU MNH WHERE TNI.nyukin_naiyou = MNH.id AND TNI.company_code = '###COMPANYCD###' AND TNI.shop_code = '###SHOPCD###' AND TNI.kaisu = '###KAISU###' AND TNI.kaiten_flg = '1' AND TNI.active_date = '###OLDDATE###'; ";

@@ -1,4 +1,4 @@
-using cyrenix.EmbeddedCreations;
+using EmbeddedCreations;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,7 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Configuration;
 using System.Data.SQLite;
-using hutu_sai;
 using System.Drawing;
 using Microsoft.PointOfService;
 using System.Threading.Tasks;

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
+using Setup;
 
 namespace cyrenix
 {

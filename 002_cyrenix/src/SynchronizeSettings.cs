@@ -9,6 +9,7 @@ using System.Net.Sockets;
 using System.Configuration;
 using System.Data.SQLite;
 using System.Threading;
+using Setup;
 
 namespace cyrenix
 {

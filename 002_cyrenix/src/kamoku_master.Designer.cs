@@ -11,9 +11,6 @@ using System.Data.SqlClient;
 using System.Data.Odbc;
 using log4net;
 
-using POSDATA;
-using cyrenix.code;
-using cyrenix.common;
 
 
 namespace cyrenix

@@ -3,10 +3,10 @@ using System.Windows.Forms;
 using Microsoft.PointOfService;
 using System.Data.SQLite;
 using System.Configuration;
-using cyrenix.Properties;
 using System.Threading;
 using log4net;
 using System.Reflection;
+using Setup;
 
 namespace cyrenix
 {
@@ -45,7 +45,7 @@ namespace cyrenix
              new ThreadExceptionEventHandler(Application_ThreadException);
 
 
-            if (Environment.OSVersion.Platform.Equals(PlatformID.Win32NT) == false)
+            if (Environment.OSVersion.Platform.Equals(PlatformID.Win32NT) == false && Environment.OSVersion.Platform.Equals(PlatformID.Unix) == false)
             {
                 MessageBox.Show("この製品はWindowsシステムしかで実行できません！");
                 Application.Exit();
@@ -54,7 +54,7 @@ namespace cyrenix
             // Version 5.1 is Windows XP, and 64-bit XP is refused. Any 6.x version with a minor
             // number of 1 or more is accepted in the next branch. Every other version, 6.0
             // included, falls to the final else.
-            if (Environment.OSVersion.Version.Major == 5 && Environment.OSVersion.Version.Minor == 1)
+            if (Environment.OSVersion.Platform.Equals(PlatformID.Win32NT) && Environment.OSVersion.Version.Major == 5 && Environment.OSVersion.Version.Minor == 1)
             {
 
                 if (Environment.Is64BitOperatingSystem == true)
@@ -69,7 +69,7 @@ namespace cyrenix
                 }
 
             }
-            else if (Environment.OSVersion.Version.Major == 6 && Environment.OSVersion.Version.Minor > 0)
+            else if ((Environment.OSVersion.Version.Major == 6 && Environment.OSVersion.Version.Minor > 0) || Environment.OSVersion.Platform.Equals(PlatformID.Unix))
             {
 
                 //Window7X64
