@@ -1,0 +1,58 @@
+using System;
+using System.Configuration;
+using System.IO;
+using System.Reflection;
+using Xunit;
+
+// The tests share the process-wide appSettings (DBFILE …), so they run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Shared test helpers: a fresh database made from the shipped schema, appSettings, and reflection
+/// access to the private controls and handlers of the program's forms.
+/// </summary>
+static class TestEnv
+{
+    /// <summary>Copies Blank.db (built from 002_cyrenix/schema.sql) and points DBFILE at the copy.</summary>
+    public static string NewDb()
+    {
+        string path = Path.Combine(Path.GetTempPath(), "cyrenix-test-" + Guid.NewGuid().ToString("N") + ".db");
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Blank.db"), path);
+        SetAppSetting("DBFILE", path);
+        return path;
+    }
+
+    public static void SetAppSetting(string key, string value)
+    {
+        var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
+        config.AppSettings.Settings.Remove(key);
+        config.AppSettings.Settings.Add(key, value);
+        config.Save();
+        ConfigurationManager.RefreshSection("appSettings");
+    }
+
+    const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+
+    public static T Get<T>(object obj, string name)
+    {
+        return (T)obj.GetType().GetField(name, All).GetValue(obj);
+    }
+
+    public static void Set(object obj, string name, object value)
+    {
+        obj.GetType().GetField(name, All).SetValue(obj, value);
+    }
+
+    /// <summary>Calls a private method (e.g. a click handler) and returns its result.</summary>
+    public static object Call(object obj, string name, params object[] args)
+    {
+        try
+        {
+            return obj.GetType().GetMethod(name, All).Invoke(obj, args);
+        }
+        catch (TargetInvocationException ex)
+        {
+            throw ex.InnerException;
+        }
+    }
+}
