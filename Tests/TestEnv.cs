@@ -2,6 +2,7 @@ using System;
 using System.Configuration;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 // The tests share the process-wide appSettings (DBFILE …), so they run one at a time.
@@ -54,5 +55,27 @@ static class TestEnv
         {
             throw ex.InnerException;
         }
+    }
+
+    /// <summary>
+    /// Runs act on the next visible form of type T, from the message loop of the dialog that shows
+    /// it (ShowDialog), so a test can fill in and close a dialog that a handler opens.
+    /// </summary>
+    public static void WhenShown<T>(Action<T> act) where T : Form
+    {
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f is T && f.Visible)
+                {
+                    timer.Dispose();
+                    act((T)f);
+                    return;
+                }
+            }
+        };
+        timer.Start();
     }
 }
