@@ -1128,5 +1128,115 @@ namespace cyrenix
 
 
         }
+
+        //-----------------------------------------------------------------------
+        // 機　能 入金内容ボタン押下時イベント
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void kanri_nyukin_naiyou_btn_Click(object sender, EventArgs e)
+        {
+            nyukin_master_kanri nyukin_master_kanri = new nyukin_master_kanri();
+            nyukin_master_kanri.ShowDialog(this);
+        }
+
+        //-----------------------------------------------------------------------
+        // 機　能 出金項目ボタン押下時イベント
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void kanri_shukin_naiyou_btn_Click(object sender, EventArgs e)
+        {
+            shukin_master_kanri shukin_master_kanri = new shukin_master_kanri();
+            shukin_master_kanri.ShowDialog(this);
+        }
+
+        //-----------------------------------------------------------------------
+        // 機　能 天気ボタン押下時イベント
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void kanri_tenki_Click(object sender, EventArgs e)
+        {
+            weather_master_mente weather_master_mente = new weather_master_mente();
+            weather_master_mente.ShowDialog(this);
+        }
+
+        //-----------------------------------------------------------------------
+        // 機　能 人数管理ボタン押下時イベント
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void kanri_ninzu_btn_Click(object sender, EventArgs e)
+        {
+            ninzu_kanri ninzu_kanri = new ninzu_kanri(today_date);
+            ninzu_kanri.ShowDialog(this);
+        }
+
+        //-----------------------------------------------------------------------
+        // 機　能 精算項目ボタン押下時イベント
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void kanri_seikyu_btn_Click(object sender, EventArgs e)
+        {
+            seisan_kanri seisan_kanri = new seisan_kanri();
+            seisan_kanri.ShowDialog(this);
+        }
+
+        //-----------------------------------------------------------------------
+        // 機　能 科目マスタボタン押下時イベント
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void button2_Click(object sender, EventArgs e)
+        {
+            kamoku_master kamoku_master = new kamoku_master();
+            kamoku_master.ShowDialog(this);
+        }
+
+        //-----------------------------------------------------------------------
+        // 機　能 科目紐付けボタン押下時イベント
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void kanri_kamoku_cross_btn_Click(object sender, EventArgs e)
+        {
+            kamoku_cross kamoku_cross = new kamoku_cross();
+            kamoku_cross.ShowDialog(this);
+        }
+
+        //-----------------------------------------------------------------------
+        // 機　能 入金修正ボタン押下時イベント
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void kanri_nyukin_shyusei_Click(object sender, EventArgs e)
+        {
+            nyukin_syusei nyukin_syusei = new nyukin_syusei(today_date);
+            nyukin_syusei.ShowDialog(this);
+        }
+
+        //-----------------------------------------------------------------------
+        // 機　能 アップデートボタン押下時イベント
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void button4_Click(object sender, EventArgs e)
+        {
+            UpdateForm update = new UpdateForm();
+            update.ShowDialog(this);
+        }
+
+        //-----------------------------------------------------------------------
+        // 機　能 ポート設定ボタン押下時イベント
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void port_setting_btn_Click(object sender, EventArgs e)
+        {
+            PortSetting port = new PortSetting();
+            port.ShowDialog(this);
+        }
     }
 }
