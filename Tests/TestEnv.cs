@@ -17,8 +17,10 @@ static class TestEnv
     /// <summary>Copies Blank.db (built from 002_cyrenix/schema.sql) and points DBFILE at the copy.</summary>
     public static string NewDb()
     {
-        string path = Path.Combine(Path.GetTempPath(), "cyrenix-test-" + Guid.NewGuid().ToString("N") + ".db");
-        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Blank.db"), path);
+        // One file per run, copied afresh: under Mono, RefreshSection does not reload appSettings
+        // once they have been read, so DBFILE keeps its first value.
+        string path = Path.Combine(Path.GetTempPath(), "cyrenix-test-" + System.Diagnostics.Process.GetCurrentProcess().Id + ".db");
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Blank.db"), path, true);
         SetAppSetting("DBFILE", path);
         return path;
     }
