@@ -262,9 +262,9 @@ namespace cyrenix
 							dataGridView1.Rows[count].Cells[2].Value = reader.GetString(2);
 							dataGridView1.Rows[count].Cells[3].Value = reader.GetString(3);
 							dataGridView1.Rows[count].Cells[4].Value = reader.GetString(4);
-							dataGridView1.Rows[count].Cells[5].Value = int.Parse(reader.GetString(5));
+							dataGridView1.Rows[count].Cells[5].Value = reader.GetString(5) == "1";
 							dataGridView1.Rows[count].Cells[6].Value = reader.GetString(6);
-							dataGridView1.Rows[count].Cells[7].Value = int.Parse(reader.GetString(7));
+							dataGridView1.Rows[count].Cells[7].Value = reader.GetString(7) == "1";
 							
 							count += 1;
 						}
@@ -346,9 +346,9 @@ namespace cyrenix
 						command.Parameters.AddWithValue("@shop_code", shop_code);//shop_code
 						command.Parameters.AddWithValue("@name", Convert.ToString(dataGridView1.Rows[i].Cells[3].Value));//name
 						command.Parameters.AddWithValue("@kamoku_code", Convert.ToString(dataGridView1.Rows[i].Cells[4].Value));//科目
-						command.Parameters.AddWithValue("@zei_flg", Convert.ToString(dataGridView1.Rows[i].Cells[5].Value));//zei_flg
+						command.Parameters.AddWithValue("@zei_flg", Convert.ToString(Convert.ToInt32(dataGridView1.Rows[i].Cells[5].Value)));//zei_flg
 						command.Parameters.AddWithValue("@memo", Convert.ToString(dataGridView1.Rows[i].Cells[6].Value));//コメント
-						command.Parameters.AddWithValue("@del_flg", Convert.ToString(dataGridView1.Rows[i].Cells[7].Value));//削除
+						command.Parameters.AddWithValue("@del_flg", Convert.ToString(Convert.ToInt32(dataGridView1.Rows[i].Cells[7].Value)));//削除
 						result = command.ExecuteNonQuery();
 						
 					}

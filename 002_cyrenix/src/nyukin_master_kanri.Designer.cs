@@ -113,7 +113,7 @@ namespace cyrenix
             // 
             // genkin_flg
             // 
-            this.genkin_flg.FalseValue = "1";
+            this.genkin_flg.FalseValue = "0";
             this.genkin_flg.HeaderText = "現金";
             this.genkin_flg.Name = "genkin_flg";
             this.genkin_flg.Resizable = System.Windows.Forms.DataGridViewTriState.True;

@@ -136,10 +136,9 @@ namespace cyrenix
                             dataGridView1.Rows[Index].Cells[2].Value = dr.GetString(2);
                             dataGridView1.Rows[Index].Cells[3].Value = dr.GetString(3);         // name
                             dataGridView1.Rows[Index].Cells[4].Value = dr.GetString(4);
-                            // The flags are stored as text and parsed to int for the checkbox
-                            // cells. Non-numeric text throws here.
-                            dataGridView1.Rows[Index].Cells[5].Value =int.Parse(dr.GetString(5));
-                            dataGridView1.Rows[Index].Cells[6].Value =int.Parse(dr.GetString(6));
+                            // The flags are stored as "1"/"0" text and shown as ticked for "1".
+                            dataGridView1.Rows[Index].Cells[5].Value =dr.GetString(5) == "1";
+                            dataGridView1.Rows[Index].Cells[6].Value =dr.GetString(6) == "1";
                             Index++;
                         }
                         dr.Close(); 
@@ -286,8 +285,8 @@ namespace cyrenix
                             cmd.Parameters.AddWithValue("@shop_code", shop_code);
                             cmd.Parameters.AddWithValue("@name", Convert.ToString(dataGridView1.Rows[i].Cells[3].Value));
                             cmd.Parameters.AddWithValue("@memo", Convert.ToString(dataGridView1.Rows[i].Cells[4].Value));
-                            cmd.Parameters.AddWithValue("@genkin_flg", Convert.ToString(dataGridView1.Rows[i].Cells[5].Value));
-                            cmd.Parameters.AddWithValue("@del_flg", Convert.ToString(dataGridView1.Rows[i].Cells[6].Value));
+                            cmd.Parameters.AddWithValue("@genkin_flg", Convert.ToString(Convert.ToInt32(dataGridView1.Rows[i].Cells[5].Value)));
+                            cmd.Parameters.AddWithValue("@del_flg", Convert.ToString(Convert.ToInt32(dataGridView1.Rows[i].Cells[6].Value)));
                             result = cmd.ExecuteNonQuery();
 
                         }

@@ -104,10 +104,10 @@ namespace cyrenix
             dataGridView1.Rows[p].Cells[2].Value = reader1.GetString(2); // 店舗コード
             dataGridView1.Rows[p].Cells[3].Value = reader1.GetString(3); // 名称
             dataGridView1.Rows[p].Cells[4].Value = reader1.GetString(4); // 備考
-            dataGridView1.Rows[p].Cells[5].Value = int.Parse(reader1.GetString(5));
-            dataGridView1.Rows[p].Cells[6].Value = int.Parse(reader1.GetString(6));
-            dataGridView1.Rows[p].Cells[7].Value = int.Parse(reader1.GetString(7));
-            dataGridView1.Rows[p].Cells[8].Value = int.Parse(reader1.GetString(8));
+            dataGridView1.Rows[p].Cells[5].Value = reader1.GetString(5) == "1";
+            dataGridView1.Rows[p].Cells[6].Value = reader1.GetString(6) == "1";
+            dataGridView1.Rows[p].Cells[7].Value = reader1.GetString(7) == "1";
+            dataGridView1.Rows[p].Cells[8].Value = reader1.GetString(8) == "1";
             p++;
           }
           reader1.Close();
@@ -176,10 +176,10 @@ namespace cyrenix
                 cmd.Parameters.AddWithValue("@shop_code", shop_code);
                 cmd.Parameters.AddWithValue("@name", Convert.ToString(dataGridView1.Rows[j].Cells[3].Value));
                 cmd.Parameters.AddWithValue("@memo", Convert.ToString(dataGridView1.Rows[j].Cells[4].Value));
-                cmd.Parameters.AddWithValue("@seisan1_flg", Convert.ToString(dataGridView1.Rows[j].Cells[5].Value));
-                cmd.Parameters.AddWithValue("@seisan2_flg", Convert.ToString(dataGridView1.Rows[j].Cells[6].Value));
-                cmd.Parameters.AddWithValue("@genkin_flg", Convert.ToString(dataGridView1.Rows[j].Cells[7].Value));
-                cmd.Parameters.AddWithValue("@del_flg", Convert.ToString(dataGridView1.Rows[j].Cells[8].Value));
+                cmd.Parameters.AddWithValue("@seisan1_flg", Convert.ToString(Convert.ToInt32(dataGridView1.Rows[j].Cells[5].Value)));
+                cmd.Parameters.AddWithValue("@seisan2_flg", Convert.ToString(Convert.ToInt32(dataGridView1.Rows[j].Cells[6].Value)));
+                cmd.Parameters.AddWithValue("@genkin_flg", Convert.ToString(Convert.ToInt32(dataGridView1.Rows[j].Cells[7].Value)));
+                cmd.Parameters.AddWithValue("@del_flg", Convert.ToString(Convert.ToInt32(dataGridView1.Rows[j].Cells[8].Value)));
                 result = cmd.ExecuteNonQuery();
               }
             }

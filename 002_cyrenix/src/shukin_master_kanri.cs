@@ -146,10 +146,9 @@ namespace cyrenix
 						dataGridView1.Rows[add_pos].Cells[2].Value = (dr.GetValue(2)??"").ToString();
 						dataGridView1.Rows[add_pos].Cells[3].Value = (dr.GetValue(3)??"").ToString();
 						dataGridView1.Rows[add_pos].Cells[4].Value = (dr.GetValue(4)??"").ToString();
-						// Flags are read as text and parsed, so each must hold an integer string.
-						// The checkbox columns use "1" and "0" as their true and false values.
-						dataGridView1.Rows[add_pos].Cells[5].Value = int.Parse(dr.GetString(5));
-						dataGridView1.Rows[add_pos].Cells[6].Value = int.Parse(dr.GetString(6));
+						// Flags are stored as "1"/"0" text and shown as ticked for "1".
+						dataGridView1.Rows[add_pos].Cells[5].Value = dr.GetString(5) == "1";
+						dataGridView1.Rows[add_pos].Cells[6].Value = dr.GetString(6) == "1";
 						add_pos++;
 					}
 					// 後処理
@@ -237,8 +236,8 @@ namespace cyrenix
 									cmd.Parameters.AddWithValue("@shop_code", this.shop_code);
 									cmd.Parameters.AddWithValue("@name", Convert.ToString(dataGridView1.Rows[i].Cells[3].Value));
 									cmd.Parameters.AddWithValue("@memo", Convert.ToString(dataGridView1.Rows[i].Cells[4].Value));
-									cmd.Parameters.AddWithValue("@genkin_flg", Convert.ToString(dataGridView1.Rows[i].Cells[5].Value));
-									cmd.Parameters.AddWithValue("@del_flg", Convert.ToString(dataGridView1.Rows[i].Cells[6].Value));
+									cmd.Parameters.AddWithValue("@genkin_flg", Convert.ToString(Convert.ToInt32(dataGridView1.Rows[i].Cells[5].Value)));
+									cmd.Parameters.AddWithValue("@del_flg", Convert.ToString(Convert.ToInt32(dataGridView1.Rows[i].Cells[6].Value)));
 									rs = cmd.ExecuteNonQuery();
 								}
 							}
