@@ -85,7 +85,7 @@ namespace cyrenix
         {
             //メニュー用の、表示する値と、実際の値をもった列を２つ追加する。
             menuTable.Columns.Add("Display", typeof(string));
-            menuTable.Columns.Add("Value", typeof(string));
+            menuTable.Columns.Add("Value", typeof(long));
 
             using (SQLiteConnection con = new SQLiteConnection("Data Source=" + ConfigurationManager.AppSettings["DBFILE"]))
             {
@@ -105,7 +105,7 @@ namespace cyrenix
 
                         while (reader.Read())
                         {
-                            menuTable.Rows.Add(reader.GetString(3),reader.GetInt32(0).ToString());
+                            menuTable.Rows.Add(reader.GetString(3),reader.GetInt64(0));
                         }
 
                         reader.Close();
@@ -196,7 +196,7 @@ namespace cyrenix
                             }
                             else
                             {
-                                dataGridView1.Rows[count].Cells[7].Value = int.Parse(reader.GetValue(4).ToString());//未使用フラグ
+                                dataGridView1.Rows[count].Cells[7].Value = reader.GetValue(4).ToString() == "1";//未使用フラグ
                             }
                             dataGridView1.Rows[count].Cells[8].Value = reader.GetValue(5) ?? "";//科目
                             dataGridView1.Rows[count].Cells[9].Value = reader.GetInt32(0);//支払い方法ＩＤ
@@ -253,7 +253,7 @@ namespace cyrenix
                             }
                             else
                             {
-                                dataGridView1.Rows[count].Cells[7].Value = int.Parse(reader.GetValue(4).ToString());//未使用フラグ
+                                dataGridView1.Rows[count].Cells[7].Value = reader.GetValue(4).ToString() == "1";//未使用フラグ
                             }
                             dataGridView1.Rows[count].Cells[8].Value = reader.GetValue(5) ?? "";//科目
                             dataGridView1.Rows[count].Cells[9].Value = reader.GetInt32(0);//支払い方法ＩＤ
@@ -310,7 +310,7 @@ namespace cyrenix
                             }
                             else
                             {
-                                dataGridView1.Rows[count].Cells[7].Value = int.Parse(reader.GetValue(4).ToString());//未使用フラグ
+                                dataGridView1.Rows[count].Cells[7].Value = reader.GetValue(4).ToString() == "1";//未使用フラグ
                             }
                             dataGridView1.Rows[count].Cells[8].Value = reader.GetValue(5) ?? "";//科目
                             dataGridView1.Rows[count].Cells[9].Value = reader.GetInt32(0);//支払い方法ＩＤ
@@ -351,7 +351,53 @@ namespace cyrenix
 
         private void dbsave_Click(object sender, EventArgs e)
         {
-         
+            if (MessageBox.Show("マスターデータの更新を実行しますか？", "データ更新",
+                   MessageBoxButtons.YesNo) == DialogResult.No)
+            {
+                return;
+            }
+            using (SQLiteConnection con = new SQLiteConnection("Data Source=" + ConfigurationManager.AppSettings["DBFILE"]))
+            {
+                con.Open();
+                SQLiteCommand command = new SQLiteCommand("begin", con);
+                command.ExecuteNonQuery();
+                try
+                {
+                    //この店の紐付けを削除してから一覧の内容を登録し直す
+                    command = new SQLiteCommand("delete FROM M_KAMOKU_CROSS WHERE company_code = @company_code AND shop_code = @shop_code; ", con);
+                    command.Parameters.AddWithValue("@company_code", company_code);
+                    command.Parameters.AddWithValue("@shop_code", shop_code);
+                    command.ExecuteNonQuery();
+
+                    for (int i = 0; i < dataGridView1.RowCount; i++)
+                    {
+                        command = new SQLiteCommand("INSERT INTO [M_KAMOKU_CROSS] ([id],[company_code],[shop_code],[koumoku_kbn],[kamoku_id],[memo],[del_flg]) "
+                                                  + "VALUES (@id,@company_code,@shop_code,@koumoku_kbn,@kamoku_id,@memo,@del_flg); ", con);
+                        command.Parameters.AddWithValue("@id", dataGridView1.Rows[i].Cells[9].Value);//支払い方法ＩＤ
+                        command.Parameters.AddWithValue("@company_code", company_code);
+                        command.Parameters.AddWithValue("@shop_code", shop_code);
+                        command.Parameters.AddWithValue("@koumoku_kbn", Convert.ToString(dataGridView1.Rows[i].Cells[10].Value));//項目区分ＩＤ
+                        command.Parameters.AddWithValue("@kamoku_id", dataGridView1.Rows[i].Cells[5].Value);//科目
+                        command.Parameters.AddWithValue("@memo", Convert.ToString(dataGridView1.Rows[i].Cells[6].Value));//備考
+                        command.Parameters.AddWithValue("@del_flg", Convert.ToString(Convert.ToInt32(dataGridView1.Rows[i].Cells[7].Value)));//未使用フラグ
+                        command.ExecuteNonQuery();
+                    }
+                    command = new SQLiteCommand("commit", con);
+                    command.ExecuteNonQuery();
+                }
+                catch (Exception ex)
+                {
+                    Console.Write(ex.ToString());
+                    command = new SQLiteCommand("rollback", con);
+                    command.ExecuteNonQuery();
+                    throw ex;
+                }
+                finally
+                {
+                    con.Close();
+                }
+            }
+            dbSelectdataGridSet();
         }
 
     }
