@@ -381,6 +381,7 @@ namespace cyrenix
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.close_btn = new System.Windows.Forms.Button();
             this.dbsave = new System.Windows.Forms.Button();
+            this.line_delite = new System.Windows.Forms.Button();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column3 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -430,6 +431,17 @@ namespace cyrenix
             this.dbsave.UseVisualStyleBackColor = true;
             this.dbsave.Click += new System.EventHandler(this.dbsave_Click);
             // 
+            // line_delite
+            // 
+            this.line_delite.Location = new System.Drawing.Point(15, 576);
+            this.line_delite.Margin = new System.Windows.Forms.Padding(6, 5, 6, 5);
+            this.line_delite.Name = "line_delite";
+            this.line_delite.Size = new System.Drawing.Size(100, 52);
+            this.line_delite.TabIndex = 6;
+            this.line_delite.Text = "行削除";
+            this.line_delite.UseVisualStyleBackColor = true;
+            this.line_delite.Click += new System.EventHandler(this.line_delite_Click);
+            // 
             // Column1
             // 
             this.Column1.HeaderText = "id";
@@ -462,7 +474,8 @@ namespace cyrenix
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(13F, 19F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(241, 576);
+            this.ClientSize = new System.Drawing.Size(241, 638);
+            this.Controls.Add(this.line_delite);
             this.Controls.Add(this.dbsave);
             this.Controls.Add(this.close_btn);
             this.Controls.Add(this.dataGridView1);
@@ -480,6 +493,7 @@ namespace cyrenix
         private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.Button close_btn;
         private System.Windows.Forms.Button dbsave;
+        private System.Windows.Forms.Button line_delite;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
