@@ -39,11 +39,12 @@ namespace cyrenix
 	private void nyukin_syusei_Load(object sender, EventArgs e)
 	{
 	    // 画面ロード時の処理
-	    dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 	    dataGridView1.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
 
 	    dbShopBaseReadt();
 	    syouhinmenuItemListGet();
+	    // Set after the method column is swapped in: Mono cannot size the new column while adding it.
+	    dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 	    selectMeisai();
 	}
 
