@@ -1,0 +1,206 @@
+using System;
+using System.Configuration;
+using System.Data.SQLite;
+using System.Windows.Forms;
+using cyrenix;
+using Xunit;
+
+/// <summary>
+/// The management tab's maintenance and correction screens: what a screen saves is there when
+/// it is opened again.
+/// </summary>
+public class ManagementTests
+{
+    static object Db(string sql)
+    {
+        using (var cn = new SQLiteConnection("Data Source=" + ConfigurationManager.AppSettings["DBFILE"]))
+        {
+            cn.Open();
+            return new SQLiteCommand(sql, cn).ExecuteScalar();
+        }
+    }
+
+    /// <summary>Runs the form's Load handler, as showing it would.</summary>
+    static T Open<T>(T form, string load) where T : Form
+    {
+        TestEnv.Call(form, load, form, EventArgs.Empty);
+        return form;
+    }
+
+    /// <summary>Answers the next confirmation box with Yes, then calls the handler.</summary>
+    static void Confirm(Form form, string handler)
+    {
+        TestEnv.WhenShown<Form>(m => m.DialogResult = DialogResult.Yes);
+        TestEnv.Call(form, handler, form, EventArgs.Empty);
+    }
+
+    /// <summary>Ticks or unticks a checkbox cell through the grid's editing, as a click does.</summary>
+    static void Tick(DataGridView grid, int row, int col, bool on)
+    {
+        grid.CurrentCell = grid.Rows[row].Cells[col];
+        grid.BeginEdit(false);
+        ((DataGridViewCheckBoxCell)grid.CurrentCell).EditingCellFormattedValue = on;
+        grid.EndEdit();
+    }
+
+    static DataGridView Grid(Form form)
+    {
+        return TestEnv.Get<DataGridView>(form, "dataGridView1");
+    }
+
+    /// <summary>Clicks the "(新規)" row of a master grid, which adds a row, and returns it.</summary>
+    static DataGridViewRow NewRow(Form form, DataGridView grid)
+    {
+        grid.CurrentCell = grid.Rows[0].Cells[3];
+        TestEnv.Call(form, "dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(3, 0));
+        return grid.Rows[grid.RowCount - 1];
+    }
+
+    [Fact]
+    public void IncomeKindIsSavedWithItsCashFlagAndListedAgain()
+    {
+        TestEnv.NewDb();
+        var form = Open(new nyukin_master_kanri(), "nyukin_master_kanri_Load");
+        var grid = Grid(form);
+        var row = NewRow(form, grid);
+        row.Cells[3].Value = "売上金";
+        Tick(grid, row.Index, 5, true);
+        Tick(grid, row.Index, 5, false);
+        Confirm(form, "dbsave_Click");
+
+        Assert.Equal("0", Db("SELECT genkin_flg FROM M_NYUKIN_HOUHOU WHERE name = '売上金'"));
+        grid = Grid(Open(new nyukin_master_kanri(), "nyukin_master_kanri_Load"));
+        Assert.Equal("売上金", grid.Rows[grid.RowCount - 1].Cells[3].Value);
+        Assert.Equal(false, grid.Rows[grid.RowCount - 1].Cells[5].Value);
+    }
+
+    [Fact]
+    public void PaymentKindIsSavedAndListedAgain()
+    {
+        TestEnv.NewDb();
+        var form = Open(new shukin_master_kanri(), "shukin_master_kanri_Load");
+        NewRow(form, Grid(form)).Cells[3].Value = "交通費";
+        Confirm(form, "dbsave_Click");
+
+        var grid = Grid(Open(new shukin_master_kanri(), "shukin_master_kanri_Load"));
+        Assert.Equal("交通費", grid.Rows[grid.RowCount - 1].Cells[3].Value);
+    }
+
+    [Fact]
+    public void SettlementMethodIsSavedWithItsFlagsAndListedAgain()
+    {
+        TestEnv.NewDb();
+        var form = Open(new seisan_kanri(), "seikyuu_kanri_Load");
+        var grid = Grid(form);
+        var row = NewRow(form, grid);
+        row.Cells[3].Value = "クレジット";
+        Tick(grid, row.Index, 8, true);
+        Confirm(form, "dbsave_Click");
+
+        Assert.Equal("11", Db("SELECT seisan1_flg || del_flg FROM M_SEISAN_HOUHOU WHERE name = 'クレジット'"));
+        grid = Grid(Open(new seisan_kanri(), "seikyuu_kanri_Load"));
+        Assert.Equal("クレジット", grid.Rows[grid.RowCount - 1].Cells[3].Value);
+        Assert.Equal(true, grid.Rows[grid.RowCount - 1].Cells[8].Value);
+    }
+
+    [Fact]
+    public void WeatherIsSavedAndListedAgain()
+    {
+        TestEnv.NewDb();
+        var form = Open(new weather_master_mente(), "Form2_Load");
+        var grid = Grid(form);
+        grid.CurrentCell = grid.Rows[0].Cells[2];
+        TestEnv.Call(form, "dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(2, 0));
+        grid.Rows[1].Cells[2].Value = "晴れ";
+        Confirm(form, "dbsave_Click");
+
+        Assert.Equal("晴れ", Grid(Open(new weather_master_mente(), "Form2_Load")).Rows[1].Cells[2].Value);
+    }
+
+    [Fact]
+    public void WeatherIsDeletedWithTheDeleteButton()
+    {
+        TestEnv.NewDb();
+        Db("INSERT INTO M_WEATHER VALUES (1, 1, '晴れ'), (2, 2, '雨')");
+        var form = Open(new weather_master_mente(), "Form2_Load");
+        Grid(form).CurrentCell = Grid(form).Rows[1].Cells[2];
+        TestEnv.WhenShown<Form>(m => m.DialogResult = DialogResult.Yes);
+        TestEnv.Call(TestEnv.Get<Button>(form, "line_delite"), "OnClick", EventArgs.Empty);
+        Confirm(form, "dbsave_Click");
+
+        var grid = Grid(Open(new weather_master_mente(), "Form2_Load"));
+        Assert.Equal(2, grid.RowCount);
+        Assert.Equal("雨", grid.Rows[1].Cells[2].Value);
+    }
+
+    [Fact]
+    public void HeadCountCaptionIsSavedAndShownAgain()
+    {
+        TestEnv.NewDb();
+        var form = Open(new ninzu_kanri("20240105"), "ninzu_kanri_Load");
+        TestEnv.Get<TextBox>(form, "area02").Text = "子供";
+        Confirm(form, "button1_Click");
+
+        Assert.Equal("子供", TestEnv.Get<TextBox>(Open(new ninzu_kanri("20240105"), "ninzu_kanri_Load"), "area02").Text);
+    }
+
+    [Fact]
+    public void AccountWithTaxTickedIsSavedAndLoadsAgain()
+    {
+        TestEnv.NewDb();
+        var form = Open(new kamoku_master(), "kamoku_master_Load");
+        var grid = Grid(form);
+        TestEnv.Call(form, "line_add_Click", form, EventArgs.Empty);
+        grid.Rows[0].Cells[3].Value = "売上高";
+        Tick(grid, 0, 5, true);
+        Confirm(form, "dbsave_Click");
+
+        Assert.Equal("1", Db("SELECT zei_flg FROM M_KAMOKU WHERE name = '売上高'"));
+        Assert.Equal(true, Grid(Open(new kamoku_master(), "kamoku_master_Load")).Rows[0].Cells[5].Value);
+    }
+
+    [Fact]
+    public void AccountLinkIsSavedAndShownAgain()
+    {
+        TestEnv.NewDb();
+        Db("INSERT INTO M_KAMOKU VALUES (7, '0001', '0001', '雑収入', '4100', '0', '', '0')");
+        var form = Open(new kamoku_cross(), "kamoku_cross_Load");
+        Grid(form).Rows[0].Cells[5].Value = 7L;
+        Confirm(form, "dbsave_Click");
+
+        Assert.Equal(7L, Db("SELECT kamoku_id FROM M_KAMOKU_CROSS WHERE koumoku_kbn = '1' AND id = 1"));
+        Assert.Equal(7L, Grid(Open(new kamoku_cross(), "kamoku_cross_Load")).Rows[0].Cells[5].Value);
+    }
+
+    [Fact]
+    public void IncomeCorrectionIsSavedAndShownAgain()
+    {
+        TestEnv.NewDb();
+        Db("INSERT INTO TRN_NYUKIN_INFO VALUES (1, '0001', '0001', '20240105', 1, '1', 1000, '', '20240105100000', '1', '0')");
+        var form = Open(new nyukin_syusei("20240105"), "nyukin_syusei_Load");
+        Grid(form).Rows[0].Cells[4].Value = 1500;
+        Confirm(form, "update_Click");
+
+        Assert.Equal(1500m, Grid(Open(new nyukin_syusei("20240105"), "nyukin_syusei_Load")).Rows[0].Cells[4].Value);
+    }
+
+    [Fact]
+    public void PortChosenInPortSettingIsWrittenToSettingIni()
+    {
+        string ini = AppDomain.CurrentDomain.BaseDirectory + "setting.ini";
+        string before = System.IO.File.Exists(ini) ? System.IO.File.ReadAllText(ini) : null;
+        try
+        {
+            var form = Open(new PortSetting(), "PortSetting_Load");
+            var disp = TestEnv.Get<ComboBox>(form, "dispport_select");
+            disp.SelectedIndex = disp.Items.Add("/dev/ttyTEST0");
+            Confirm(form, "btn_ok_Click");
+
+            Assert.Equal("/dev/ttyTEST0", TestEnv.Get<string>(Open(new PortSetting(), "PortSetting_Load"), "dispPort"));
+        }
+        finally
+        {
+            if (before == null) System.IO.File.Delete(ini); else System.IO.File.WriteAllText(ini, before);
+        }
+    }
+}
