@@ -17,10 +17,8 @@ static class TestEnv
     /// <summary>Copies Blank.db (built from 002_cyrenix/schema.sql) and points DBFILE at the copy.</summary>
     public static string NewDb()
     {
-        // One file per run, copied afresh: under Mono, RefreshSection does not reload appSettings
-        // once they have been read, so DBFILE keeps its first value.
-        string path = Path.Combine(Path.GetTempPath(), "cyrenix-test-" + System.Diagnostics.Process.GetCurrentProcess().Id + ".db");
-        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Blank.db"), path, true);
+        string path = Path.Combine(Path.GetTempPath(), "cyrenix-test-" + Guid.NewGuid().ToString("N") + ".db");
+        File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Blank.db"), path);
         SetAppSetting("DBFILE", path);
         return path;
     }
@@ -32,6 +30,9 @@ static class TestEnv
         config.AppSettings.Settings.Add(key, value);
         config.Save();
         ConfigurationManager.RefreshSection("appSettings");
+        // Mono's RefreshSection does nothing: drop its cached configuration so the file is read again.
+        object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic)?.GetValue(null);
+        system?.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic)?.SetValue(system, null);
     }
 
     const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
