@@ -57,21 +57,21 @@ public class ManagementTests
     }
 
     [Fact]
-    public void IncomeKindIsSavedWithItsCashFlagAndListedAgain()
+    public void IncomeKindIsSavedWithAnUntickedFlagAndListedAgain()
     {
         TestEnv.NewDb();
         var form = Open(new nyukin_master_kanri(), "nyukin_master_kanri_Load");
         var grid = Grid(form);
         var row = NewRow(form, grid);
         row.Cells[3].Value = "売上金";
-        Tick(grid, row.Index, 5, true);
-        Tick(grid, row.Index, 5, false);
+        Tick(grid, row.Index, 6, true);
+        Tick(grid, row.Index, 6, false);
         Confirm(form, "dbsave_Click");
 
-        Assert.Equal("0", Db("SELECT genkin_flg FROM M_NYUKIN_HOUHOU WHERE name = '売上金'"));
+        Assert.Equal("0", Db("SELECT del_flg FROM M_NYUKIN_HOUHOU WHERE name = '売上金'"));
         grid = Grid(Open(new nyukin_master_kanri(), "nyukin_master_kanri_Load"));
         Assert.Equal("売上金", grid.Rows[grid.RowCount - 1].Cells[3].Value);
-        Assert.Equal(false, grid.Rows[grid.RowCount - 1].Cells[5].Value);
+        Assert.Equal(false, grid.Rows[grid.RowCount - 1].Cells[6].Value);
     }
 
     [Fact]

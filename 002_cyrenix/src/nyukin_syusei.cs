@@ -21,7 +21,8 @@ namespace cyrenix
     {
 	private String today_ = "";
 	private String edit_id = "";
-	private int used_flg = 0;
+	// 1 until the first list is loaded: Mono selects the empty new row when the grid is created.
+	private int used_flg = 1;
 	private String company_code = "";
 	private String shop_code = "";
 	private DataTable houhoutable = new DataTable("houhoutable");
