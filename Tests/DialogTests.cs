@@ -1,0 +1,82 @@
+using System;
+using System.Windows.Forms;
+using cyrenix;
+using Xunit;
+
+/// <summary>The input dialogs, each driven from the screen that opens it.</summary>
+public class DialogTests
+{
+    static void Press(numberInput_sub pad, params string[] handlers)
+    {
+        foreach (string h in handlers)
+        {
+            TestEnv.Call(pad, h, null, EventArgs.Empty);
+        }
+    }
+
+    [Fact]
+    public void KinsyuCountEnteredOnTheKeypadReachesTheCountAndTotal()
+    {
+        var kinsyu = new kinsyu_sub("20240501", 1);
+        // What Load sets first (Load itself reopens a disposed connection, mended elsewhere).
+        foreach (string f in new[] { "mny_10000", "mny_5000", "mny_2000", "mny_1000", "mny_500", "mny_100", "mny_50", "mny_10", "mny_5", "mny_1" })
+        {
+            TestEnv.Get<TextBox>(kinsyu, f).Text = "0";
+        }
+        TestEnv.WhenShown<numberInput_sub>(pad => Press(pad, "num1_Click", "num2_Click", "enter_btn_Click"));
+
+        TestEnv.Call(kinsyu, "mny_10000_MouseClick", null, null);
+
+        Assert.Equal("12", TestEnv.Get<TextBox>(kinsyu, "mny_10000").Text);
+        Assert.Equal("120000", kinsyu.getsoukei());
+    }
+
+    [Fact]
+    public void ItemOrderQuantityEnteredOnTheKeypadIsRegistered()
+    {
+        var order = new itemOrder("味噌ラーメン", 800, 1, 0, 0);
+        // The first key replaces the shown quantity 1.
+        TestEnv.WhenShown<numberInput_sub>(pad => Press(pad, "num3_Click", "enter_btn_Click"));
+
+        TestEnv.Call(order, "text1_MouseClick", null, null);
+        TestEnv.Call(order, "button3_Click", null, EventArgs.Empty);
+
+        Assert.Equal("3", order.getItemNum());
+        Assert.Equal("2,400", TestEnv.Get<TextBox>(order, "teika_kei").Text);
+    }
+
+    [Fact]
+    public void TooManyDigitsAreRefusedAndCancelKeepsTheStartingValue()
+    {
+        var order = new itemOrder("味噌ラーメン", 800, 1, 0, 10);
+        TestEnv.Call(order, "itemOrder_Load", null, EventArgs.Empty);
+        bool refused = false;
+        TestEnv.WhenShown<numberInput_sub>(pad =>
+        {
+            // The percentage keypad allows two digits.
+            Press(pad, "num1_Click", "num5_Click", "num0_Click");
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.GetType().Name == "MessageBoxForm" && f.Visible)
+                    {
+                        timer.Dispose();
+                        f.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            Press(pad, "enter_btn_Click");
+            refused = pad.Visible;
+            Press(pad, "cancel_btn_Click");
+        });
+
+        TestEnv.Call(order, "item_waribiki1_MouseClick", TestEnv.Get<TextBox>(order, "item_waribiki1"), null);
+
+        Assert.True(refused);
+        Assert.Equal(10, order.getWariritu());
+    }
+}
