@@ -55,7 +55,6 @@ namespace Setup
                     dr.Close();
 
                     con.Close();
-                    con.Dispose();
                 }
                 catch (System.Exception ex)
                 {
@@ -96,7 +95,6 @@ namespace Setup
                     dr.Close();
 
                     con.Close();
-                    con.Dispose();
                 }
                 catch (System.Exception ex)
                 {
@@ -126,7 +124,6 @@ namespace Setup
                     int ret = cmd.ExecuteNonQuery();
 
                     con.Close();
-                    con.Dispose();
                 }
                 catch (System.Exception ex)
                 {

@@ -171,7 +171,6 @@ namespace cyrenix
                     dataReader.Close();
 
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -226,7 +225,6 @@ namespace cyrenix
                     dataReader.Close();
 
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -315,7 +313,6 @@ namespace cyrenix
                     dataReader.Close();
 
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -397,7 +394,6 @@ namespace cyrenix
 
                     listBox1.Add("------------------------------------------");
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -471,7 +467,6 @@ namespace cyrenix
                     dataReader.Close();
                     listBox1.Add("------------------------------------------");
                     cn.Close();
-                    cn.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -640,7 +635,6 @@ namespace cyrenix
                     // DataReaderを解放します。
                     dataReader.Close();
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -743,7 +737,6 @@ namespace cyrenix
                     // DataReaderを解放します。
                     dataReader.Close();
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -854,7 +847,6 @@ namespace cyrenix
                     // DataReaderを解放します。
                     dataReader.Close();
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -969,7 +961,6 @@ namespace cyrenix
                     // DataReaderを解放します。
                     dataReader.Close();
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -1074,7 +1065,6 @@ namespace cyrenix
                     nyuukin_meisai = time + String.Format("{0:#,0}", gaku).PadLeft(42 - p) + "円";
                     list.Add(nyuukin_meisai);
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)

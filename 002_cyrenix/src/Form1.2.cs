@@ -82,7 +82,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
                     }
                     catch (Exception eee)
                     {
@@ -133,7 +132,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -185,7 +183,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -240,7 +237,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -292,7 +288,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -345,7 +340,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -397,7 +391,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -450,7 +443,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -523,7 +515,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -591,7 +582,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -657,7 +647,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -722,7 +711,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -779,7 +767,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -1056,7 +1043,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -1111,7 +1097,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -1246,7 +1231,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)

@@ -172,7 +172,6 @@ namespace cyrenix {
 						reader.Close();
 
 						db.Close();
-						db.Dispose();
 
 					} catch(Exception ex) {
 						Console.Write(ex.ToString());
@@ -296,7 +295,6 @@ namespace cyrenix {
 						}
 						reader.Close();
 						db.Close();
-						db.Dispose();
 
 					} catch(Exception ex) {
 						Console.Write(ex.ToString());
@@ -688,7 +686,6 @@ namespace cyrenix {
 						reader.Close();
 
 						db.Close();
-						db.Dispose();
 					} catch(Exception ex) {
 						Console.Write(ex.ToString());
 						throw ex;

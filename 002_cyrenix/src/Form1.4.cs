@@ -370,7 +370,6 @@ namespace cyrenix
                     sqldr.Close();
 
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -404,7 +403,6 @@ namespace cyrenix
                     sqldr.Close();
 
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -473,7 +471,6 @@ namespace cyrenix
                     sqldr.Close();
 
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -516,7 +513,6 @@ namespace cyrenix
                     sqldr.Close();
 
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)

@@ -461,7 +461,6 @@ namespace cyrenix
 
                     reader.Close();
                     conn.Close();
-                    conn.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -495,7 +494,6 @@ namespace cyrenix
                     memo = reader.GetString(4);
                     reader.Close();
                     conn.Close();
-                    conn.Dispose();
                 }
                 catch (Exception ex)
                 {

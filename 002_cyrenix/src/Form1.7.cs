@@ -183,7 +183,6 @@ namespace cyrenix
                         }
                         reader.Close();
                         cn.Close();
-                        cn.Dispose();
                     }
                     catch (Exception e)
                     {
@@ -230,7 +229,6 @@ namespace cyrenix
                         kokyaku_id = reader.GetInt32(6).ToString();
                         reader.Close();
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception e)
@@ -822,7 +820,6 @@ namespace cyrenix
                         kaishi = reader.GetString(3);
                         reader.Close();
                         cn.Close();
-                        cn.Dispose();
                     }
                     catch (Exception e)
                     {
@@ -869,7 +866,6 @@ namespace cyrenix
                         kaishi = reader.GetString(3);
                         reader.Close();
                         cn.Close();
-                        cn.Dispose();
                     }
                     catch (Exception e)
                     {
@@ -936,7 +932,6 @@ namespace cyrenix
                         ninzu = ((reader.GetValue(6)) ?? "0").ToString();
                         reader.Close();
                         cn.Close();
-                        cn.Dispose();
                     }
                     catch (Exception e)
                     {

@@ -166,7 +166,6 @@ namespace cyrenix
 
                         dr.Close();
                         conn.Close();
-                        conn.Dispose();
                     }
 
                     catch (Exception ex)
@@ -1050,7 +1049,6 @@ namespace cyrenix
                         }
                         dr.Close();
                         conn.Close();
-                        conn.Dispose();
                     }
 
                     catch (Exception ex)
@@ -1100,7 +1098,6 @@ namespace cyrenix
                         }
                         dr.Close();
                         conn.Close();
-                        conn.Dispose();
                     }
 
                     catch (Exception ex)
@@ -1150,7 +1147,6 @@ namespace cyrenix
                         }
                         dr.Close();
                         conn.Close();
-                        conn.Dispose();
                     }
 
                     catch (Exception ex)
@@ -1200,7 +1196,6 @@ namespace cyrenix
                         }
                         dr.Close();
                         conn.Close();
-                        conn.Dispose();
                     }
 
                     catch (Exception ex)

@@ -129,7 +129,6 @@ namespace cyrenix
                         shop_code = reader.GetString(2);
                         reader.Close();
                         conn.Close();
-                        conn.Dispose();
                     }
                     catch (Exception err)
                     {
@@ -887,7 +886,6 @@ namespace cyrenix
                         }
                         reader.Close();
                         conn.Close();
-                        conn.Dispose();
                     }
                     catch (Exception err)
                     {
@@ -927,7 +925,6 @@ namespace cyrenix
                         }
                         reader.Close();
                         conn.Close();
-                        conn.Dispose();
                     }
                     catch (Exception err)
                     {
@@ -965,7 +962,6 @@ namespace cyrenix
                         }
                         reader.Close();
                         conn.Close();
-                        conn.Dispose();
                     }
                     catch (Exception err)
                     {
@@ -1006,7 +1002,6 @@ namespace cyrenix
                         }
                         reader.Close();
                         conn.Close();
-                        conn.Dispose();
                     }
                     catch (Exception err)
                     {

@@ -44,7 +44,6 @@ namespace cyrenix
                         shop_code = reader.GetString(2);
                         reader.Close();
                         con.Close();
-                        con.Dispose();
 
                     }
                     catch (Exception e)
@@ -111,7 +110,6 @@ namespace cyrenix
 
                         reader.Close();
                         con.Close();
-                        con.Dispose();
 
                     }
                     catch (Exception e)
@@ -323,7 +321,6 @@ namespace cyrenix
                         reader.Close();
 
                         con.Close();
-                        con.Dispose();
 
                     }
                     catch (Exception e)

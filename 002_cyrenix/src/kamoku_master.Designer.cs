@@ -230,7 +230,6 @@ namespace cyrenix
 						
 						reader.Close();
 						db.Close();
-						db.Dispose();
 						
 					} catch (Exception ex) {
 						Console.Write(ex.ToString());
@@ -272,7 +271,6 @@ namespace cyrenix
 
 						reader.Close();
 						db.Close();
-						db.Dispose();
 						
 					} catch (Exception ex) {
 						Console.Write(ex.ToString());

@@ -109,7 +109,6 @@ namespace cyrenix
                     //リーダー、DB接続を閉じる
                     sdr.Close();
                     con.Close();
-                    con.Dispose();
                 }
                 catch (System.Exception e)
                 {
@@ -167,7 +166,6 @@ namespace cyrenix
                     //リーダー、DB接続を閉じる
                     sdr.Close();
                     con.Close();
-                    con.Dispose();
                 }
                 catch (System.Exception e)
                 {
@@ -533,7 +531,6 @@ namespace cyrenix
                     //リーダー、DB接続を閉じる
                     sdr.Close();
                     con.Close();
-                    con.Dispose();
                 }
                 catch (System.Exception e)
                 {

@@ -354,7 +354,6 @@ namespace cyrenix
                         }
                         sdr.Close();
                         dbcon.Close();
-                        dbcon.Dispose();
                     }
                     catch (Exception ex)
                     {

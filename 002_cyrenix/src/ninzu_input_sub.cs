@@ -124,7 +124,6 @@ namespace cyrenix
 
                         reader.Close();    // 後処理
                         cn.Close();
-                        cn.Dispose();
                     }
                     catch (Exception e)
                     {

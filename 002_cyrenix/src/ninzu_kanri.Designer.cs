@@ -661,7 +661,6 @@ namespace cyrenix
                         shop_code = reader.GetString(2);
                         reader.Close();
                         conn.Close();
-                        conn.Dispose();
                     }
                     catch (Exception ex)
                     {
@@ -720,7 +719,6 @@ namespace cyrenix
 
                         reader.Close();
                         conn.Close();
-                        conn.Dispose();
                     }
                     catch (Exception ex)
                     {

@@ -88,7 +88,6 @@ namespace cyrenix
                         dr.Close();
 
                         cn.Close();
-                        cn.Dispose();
                     }
                     catch (Exception ex)
                     {
@@ -145,7 +144,6 @@ namespace cyrenix
                         }
                         dr.Close(); 
                         cn.Close();
-                        cn.Dispose();
                     }
                     catch (Exception ex)
                     {
@@ -191,7 +189,6 @@ namespace cyrenix
 
                         dr.Close();
                         cn.Close();
-                        cn.Dispose();
                     }
                     catch (Exception ex)
                     {

@@ -72,7 +72,6 @@ namespace cyrenix
 		    sdr.Close();
 
 		    con.Close();
-		    con.Dispose();
 		}
 		catch(Exception e)
 		{
@@ -124,7 +123,6 @@ namespace cyrenix
 		    sdr.Close();
 
 		    con.Close();
-		    con.Dispose();
 		}
 		catch(Exception e)
 		{
@@ -219,7 +217,6 @@ namespace cyrenix
 		    sdr.Close();
 
 		    con.Close();
-		    con.Dispose();
 		}
 		catch(Exception e)
 		{

@@ -111,7 +111,6 @@ namespace cyrenix
 
                         dReader.Close();
                         cn.Close();
-                        cn.Dispose();
                     }
                     catch (Exception er)
                     {
@@ -275,7 +274,6 @@ namespace cyrenix
 
                         //コネクションを閉じる
                         cn.Close();
-                        cn.Dispose();
                     }
                     catch (Exception er)
                     {

@@ -66,7 +66,6 @@ namespace cyrenix
           shop_code = reader1.GetString(2);
           reader1.Close();
           con.Close();
-          con.Dispose();
         } catch (Exception ex) {
           Console.Write(ex.ToString());
           throw ex;
@@ -113,7 +112,6 @@ namespace cyrenix
           }
           reader1.Close();
           con.Close();
-          con.Dispose();
         } catch (Exception ex) {
           Console.Write(ex.ToString());
           throw ex;
@@ -287,7 +285,6 @@ namespace cyrenix
           }
           reader1.Close();
           con.Close();
-          con.Dispose();
         } catch (Exception ex) {
           Console.Write(ex.ToString());
           throw ex;

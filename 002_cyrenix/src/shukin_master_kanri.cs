@@ -95,7 +95,6 @@ namespace cyrenix
 					// 後処理
 					dr.Close();
 					cn.Close();
-					cn.Dispose();
 				}
 				catch (Exception ex)
 				{
@@ -156,7 +155,6 @@ namespace cyrenix
 					// 後処理
 					dr.Close();
 					cn.Close();
-					cn.Dispose();
 				}
 				catch (Exception ex)
 				{
@@ -302,7 +300,6 @@ namespace cyrenix
 					// 後処理
 					dr.Close();
 					cn.Close();
-					cn.Dispose();
 				} catch (Exception ex) {
 					Console.Write(ex.ToString());
 					throw ex;

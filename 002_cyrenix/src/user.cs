@@ -52,7 +52,6 @@ namespace cyrenix
                     shop_code = reader.GetString( 2 );
                     reader.Close();
                     conn.Close();
-                    conn.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -148,7 +147,6 @@ namespace cyrenix
 
                     reader.Close();
                     conn.Close();
-                    conn.Dispose();
                 }
                 catch (Exception ex)
                 {

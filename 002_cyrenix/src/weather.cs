@@ -124,7 +124,6 @@ namespace cyrenix
                         }
                         rd.Close();
                         cn.Close();
-                        cn.Dispose();
                     }
                     catch (Exception ex)
                     {

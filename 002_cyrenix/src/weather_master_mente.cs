@@ -230,7 +230,6 @@ namespace cyrenix
                         }
                         dr.Close();
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception ex)
@@ -288,7 +287,6 @@ namespace cyrenix
                         }
                         dr.Close();
                         cn.Close();
-                        cn.Dispose();
 
                     }
                     catch (Exception ex)
