@@ -132,11 +132,11 @@ namespace cyrenix
 
 
                     //1行目のデータを読み込み
-                    sdr.Read();
+                    bool found = sdr.Read();
 
                     // Column 3 is the date, so a non-empty value means a saved count exists for
                     // this date and round; otherwise the zeros set on load stay in place.
-                    string value = (sdr.GetValue(3) ?? "").ToString();
+                    string value = found ? (sdr.GetValue(3) ?? "").ToString() : "";
                     if (value != "" && value.Length > 0)
                     {
                         // id_ is set only here. enter_btn_Click uses it to choose between UPDATE
