@@ -1,0 +1,35 @@
+using System;
+using System.Windows.Forms;
+using cyrenix;
+using Xunit;
+
+public class DbTests
+{
+    /// <summary>Answers the next message box (or other dialog) with the given result.</summary>
+    static void Answer(DialogResult result)
+    {
+        TestEnv.WhenShown<Form>(f => f.DialogResult = result);
+    }
+
+    // A master screen saves through its own handler; opening it again shows the saved row.
+    [Fact]
+    public void NyukinMasterSavesAndReadsBack()
+    {
+        TestEnv.NewDb();
+        var form = new nyukin_master_kanri();
+        TestEnv.Call(form, "nyukin_master_kanri_Load", form, EventArgs.Empty);
+        var grid = TestEnv.Get<DataGridView>(form, "dataGridView1");
+        TestEnv.Call(form, "line_add_Click", form, EventArgs.Empty);
+        grid.Rows[grid.RowCount - 1].Cells[3].Value = "売上金";
+        Answer(DialogResult.Yes);
+        TestEnv.Call(form, "dbsave_Click", form, EventArgs.Empty);
+
+        var again = new nyukin_master_kanri();
+        TestEnv.Call(again, "nyukin_master_kanri_Load", again, EventArgs.Empty);
+        grid = TestEnv.Get<DataGridView>(again, "dataGridView1");
+        Assert.Equal(3, grid.RowCount);
+        Assert.Equal("釣銭", grid.Rows[1].Cells[3].Value);
+        Assert.Equal("売上金", grid.Rows[2].Cells[3].Value);
+        Assert.Equal("2", grid.Rows[2].Cells[0].Value);
+    }
+}
