@@ -32,4 +32,20 @@ public class DbTests
         Assert.Equal("売上金", grid.Rows[2].Cells[3].Value);
         Assert.Equal("2", grid.Rows[2].Cells[0].Value);
     }
+
+    // The first cash count of a round has no row yet: it is inserted, and read back on reopening.
+    [Fact]
+    public void KinsyuFirstCountSavesAndReadsBack()
+    {
+        TestEnv.NewDb();
+        var form = new kinsyu_sub("20240105", 1);
+        TestEnv.Call(form, "kinsyu_sub_Load", form, EventArgs.Empty);
+        TestEnv.Get<Control>(form, "mny_1000").Text = "3";
+        TestEnv.Call(form, "enter_btn_Click", form, EventArgs.Empty);
+
+        var again = new kinsyu_sub("20240105", 1);
+        TestEnv.Call(again, "kinsyu_sub_Load", again, EventArgs.Empty);
+        Assert.Equal("3", TestEnv.Get<Control>(again, "mny_1000").Text);
+        Assert.Equal("3000", again.getsoukei());
+    }
 }

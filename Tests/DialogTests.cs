@@ -17,12 +17,9 @@ public class DialogTests
     [Fact]
     public void KinsyuCountEnteredOnTheKeypadReachesTheCountAndTotal()
     {
+        TestEnv.NewDb();
         var kinsyu = new kinsyu_sub("20240501", 1);
-        // What Load sets first (Load itself reopens a disposed connection, mended elsewhere).
-        foreach (string f in new[] { "mny_10000", "mny_5000", "mny_2000", "mny_1000", "mny_500", "mny_100", "mny_50", "mny_10", "mny_5", "mny_1" })
-        {
-            TestEnv.Get<TextBox>(kinsyu, f).Text = "0";
-        }
+        TestEnv.Call(kinsyu, "kinsyu_sub_Load", kinsyu, EventArgs.Empty);
         TestEnv.WhenShown<numberInput_sub>(pad => Press(pad, "num1_Click", "num2_Click", "enter_btn_Click"));
 
         TestEnv.Call(kinsyu, "mny_10000_MouseClick", null, null);
