@@ -171,7 +171,6 @@ namespace cyrenix
                     dataReader.Close();
 
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -226,7 +225,6 @@ namespace cyrenix
                     dataReader.Close();
 
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -640,7 +638,6 @@ namespace cyrenix
                     // DataReaderを解放します。
                     dataReader.Close();
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -743,7 +740,6 @@ namespace cyrenix
                     // DataReaderを解放します。
                     dataReader.Close();
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -854,7 +850,6 @@ namespace cyrenix
                     // DataReaderを解放します。
                     dataReader.Close();
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -969,7 +964,6 @@ namespace cyrenix
                     // DataReaderを解放します。
                     dataReader.Close();
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
@@ -1074,7 +1068,6 @@ namespace cyrenix
                     nyuukin_meisai = time + String.Format("{0:#,0}", gaku).PadLeft(42 - p) + "円";
                     list.Add(nyuukin_meisai);
                     cn.Close();
-                    cn.Dispose();
 
                 }
                 catch (Exception ex)
