@@ -200,6 +200,34 @@ namespace cyrenix
             }
         }
         /// <summary>
+        /// Opens the cash drawer on the DROWERCOMPORT serial port; an empty setting means no
+        /// drawer. It runs after a sale is committed, so a fault is only logged.
+        /// </summary>
+        private void cmCasherOpen()
+        {
+            string port = ConfigurationManager.AppSettings["DROWERCOMPORT"];
+            if (port == null || port.Length == 0)
+            {
+                return;
+            }
+            // ESC p 0 25 250: drawer kick pulse on pin 2, 50 ms on, 500 ms off.
+            byte[] kick = { 0x1B, 0x70, 0x00, 0x19, 0xFA };
+            try
+            {
+                serialPort1.PortName = port;
+                serialPort1.Open();
+                serialPort1.Write(kick, 0, kick.Length);
+            }
+            catch (Exception ex)
+            {
+                logger.Debug(ex.ToString());
+            }
+            finally
+            {
+                serialPort1.Close();
+            }
+        }
+        /// <summary>
         /// The amount discount and the percentage discount are mutually exclusive: setting one
         /// zeroes the other before totals are recalculated.
         /// </summary>

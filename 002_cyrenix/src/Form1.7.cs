@@ -1016,6 +1016,52 @@ namespace cyrenix
         }
 
         //-----------------------------------------------------------------------
+        // 機　能 締め印刷ボタン押下時イベント
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void shime_print_btn_Click(object sender, EventArgs e)
+        {
+            // The report is for the day and round the closing tab shows (in state 2 shime_init has
+            // already stepped kaiten_kaisu back to the closed round), headed by the tab's figures.
+            System.Collections.ArrayList list = new System.Collections.ArrayList();
+            Encoding sjisEnc = Encoding.GetEncoding("Shift_JIS");
+            string[] midashi = { "前回繰越", "開店入金", "開店出金", "開始現金", "売上", "消費税", "値引", "割引",
+                "純売上", "現金売上", "現金外売上", "客単価", "その他入金", "支払", "現金計", "レジ現金計",
+                "現金残高", "差額", "預金", "他入金（預り金）", "次回繰越" };
+            TextBox[] kingaku = { shime_kurikoshi, shime_nyu, shime_shu, shime_kaishi, shime_uriage, shime_tax, shime_nebiki, shime_waribiki,
+                shime_syoumi, shime_utigen, shime_utita, shime_kyakutan, shime_sonotanyu, shime_sonotashi, shime_genkei, shime_rejigen_kei,
+                shime_genzan, shime_reji_sagaku, shime_yokin, shime_yokin2, shime_new_kurikoshi };
+
+            list.Add("締め処理  " + today_date.Substring(0, 4) + "/" + today_date.Substring(4, 2) + "/" +
+                today_date.Substring(6, 2) + "  " + kaiten_kaisu + "回目");
+            list.Add("------------------------------------------");
+            for (int i = 0; i < midashi.Length; i++)
+            {
+                list.Add(midashi[i] + kingaku[i].Text.PadLeft(40 - sjisEnc.GetByteCount(midashi[i])) + "円");
+            }
+            list.Add("客数" + shime_ninzu.Text.PadLeft(40 - sjisEnc.GetByteCount("客数")) + "名");
+            list.Add("------------------------------------------");
+
+            try
+            {
+                CM_shimesyori_print shime_print = new CM_shimesyori_print(today_date, kaiten_kaisu);
+                shime_print.selectUriageList(ref list);
+                shime_print.selectShouhinList(ref list);
+                shime_print.selectNyukinList(ref list);
+                shime_print.selectShukinList(ref list);
+                shime_print.selectKinsyuList(ref list);
+                shime_print.execPrint(list);
+            }
+            catch (Exception ex)
+            {
+                // selectKinsyuList throws when the cash has not been counted for this round.
+                logger.Debug(ex.ToString());
+                MessageBox.Show("締め処理の印刷ができませんでした（金種の入力を確認してください）", "印刷", MessageBoxButtons.OK);
+            }
+        }
+
+        //-----------------------------------------------------------------------
         // 機　能 後札入力押下時イベントハンドラ
         // 引　数 なし
         // 戻り値 なし
