@@ -30,6 +30,10 @@ static class TestEnv
         config.AppSettings.Settings.Add(key, value);
         config.Save();
         ConfigurationManager.RefreshSection("appSettings");
+        // Mono's RefreshSection does nothing: its cached configuration is dropped so that the next
+        // read loads the saved file.
+        object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+        system.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(system, null);
     }
 
     const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
