@@ -26,6 +26,8 @@ public class DeviceTests
 
         public PtyPair()
         {
+            Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("libptymodem.so"),
+                "the tests need LD_PRELOAD=.../libptymodem.so (see README)");
             string dir = Path.Combine(Path.GetTempPath(), "cyrenix-pty-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
             Port = Path.Combine(dir, "port");
