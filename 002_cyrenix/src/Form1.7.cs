@@ -686,6 +686,21 @@ namespace cyrenix
         }
 
         //-----------------------------------------------------------------------
+        // 機　能 管理情報初期化
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void kanri_init()
+        {
+            util.DispSet("ｶﾝﾘ");
+
+            /* 前回締め同期日（SYS_REJI id=1、未同期なら空） */
+            String lastdate = dbGetLastUpdateDate();
+            label60.Text = lastdate.Length == 8 ?
+                DateTime.ParseExact(lastdate, "yyyyMMdd", null).ToString("yyyy年 MM月 dd日 (ddd)") : "－";
+        }
+
+        //-----------------------------------------------------------------------
         // 機　能 締情報初期化
         // 引　数 なし
         // 戻り値 なし

@@ -2,6 +2,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using Microsoft.Office.Interop.Excel;
+using log4net;
+using System.Reflection;
 
 namespace cyrenix
 {
@@ -17,6 +19,7 @@ namespace cyrenix
         /// cannot be changed while the program runs.
         /// </summary>
         private const int DEL_TABLE_NUM = 8; // 何世代前まで保存しているか
+        private static readonly ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         /// <summary>
         /// These fields are only declared here. Each one stays null until it is created and
         /// assigned, so any handler that reads a control before then throws a
