@@ -3385,6 +3385,7 @@ namespace cyrenix
             this.shime_print_btn.TabIndex = 7;
             this.shime_print_btn.Text = "締め印刷";
             this.shime_print_btn.UseVisualStyleBackColor = true;
+            this.shime_print_btn.Click += new System.EventHandler(this.shime_print_btn_Click);
             // 
             // shime_fix
             // 
