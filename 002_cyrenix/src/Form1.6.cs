@@ -227,6 +227,39 @@ namespace cyrenix
                 serialPort1.Close();
             }
         }
+
+        //-----------------------------------------------------------------------
+        // 機　能 保持期間（HOJIKIKAN日）を過ぎたトランザクションデータの削除
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void dbTableUpdate()
+        {
+            // Runs on a worker thread after a sale, so it touches no control, uses its own
+            // connection and only logs its errors.
+            string cut = DateTime.Today.AddDays(-HOJIKIKAN).ToString("yyyyMMdd");
+            try
+            {
+                using (SQLiteConnection cn = new SQLiteConnection("Data Source=" + ConfigurationManager.AppSettings["DBFILE"]))
+                {
+                    cn.Open();
+                    using (SQLiteTransaction tx = cn.BeginTransaction())
+                    {
+                        for (int i = 0; i < DEL_TABLE_NUM; i++)
+                        {
+                            SQLiteCommand com = new SQLiteCommand("DELETE FROM " + DEL_FROM[i] + " WHERE " + DEL_WHERE_DATE[i] + " < @cut; ", cn, tx);
+                            com.Parameters.AddWithValue("@cut", cut);
+                            com.ExecuteNonQuery();
+                        }
+                        tx.Commit();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.Debug(ex.ToString());
+            }
+        }
         /// <summary>
         /// The amount discount and the percentage discount are mutually exclusive: setting one
         /// zeroes the other before totals are recalculated.

@@ -6,6 +6,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Data.SQLite;
 using System.Configuration;
+using Setup;
 
 namespace cyrenix
 {
@@ -1069,6 +1070,95 @@ namespace cyrenix
                 logger.Debug(ex.ToString());
                 MessageBox.Show("締め処理の印刷ができませんでした（金種の入力を確認してください）", "印刷", MessageBoxButtons.OK);
             }
+        }
+
+        //-----------------------------------------------------------------------
+        // 機　能 締め確定押下時イベントハンドラ
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void shime_fix_Click(object sender, EventArgs e)
+        {
+            if (MessageBox.Show("締め処理を確定します。よろしいですか？", "締め確定", MessageBoxButtons.YesNo) != DialogResult.Yes)
+            {
+                return;
+            }
+            // The round's opening figures go with the closing figures into a new TRN_SHIME row (a
+            // re-close adds another; readers take the highest id), because the opening figures in
+            // M_BASE_SHOP_INFO are overwritten by the next opening.
+            string[] cols = { "zenkai_kurikoshi", "kaiten_nyukin", "kaiten_shukin", "kaishi_genkin", "uriage", "tax",
+                "nebiki", "waribiki", "syoumi", "utigenkin", "utita", "ninzu", "kyakutan", "sonota_nyukin", "sonota_shukin",
+                "genkin_kei", "reji_genkin_kei", "genzan", "reji_sagaku", "yokin", "yokin2", "new_kurikoshi" };
+            TextBox[] vals = { shime_kurikoshi, shime_nyu, shime_shu, shime_kaishi, shime_uriage, shime_tax,
+                shime_nebiki, shime_waribiki, shime_syoumi, shime_utigen, shime_utita, shime_ninzu, shime_kyakutan, shime_sonotanyu, shime_sonotashi,
+                shime_genkei, shime_rejigen_kei, shime_genzan, shime_reji_sagaku, shime_yokin, shime_yokin2, shime_new_kurikoshi };
+            decimal new_kurikoshi = decimal.Parse(shime_new_kurikoshi.Text.Replace(",", ""));
+            string time = System.DateTime.Now.ToString("yyyyMMddHHmmss");
+
+            using (SQLiteConnection cn = new SQLiteConnection("Data Source=" + ConfigurationManager.AppSettings["DBFILE"]))
+            {
+                cn.Open();
+
+                //トランザクション開始。
+                SQLiteCommand com = new SQLiteCommand("begin", cn);
+                com.ExecuteNonQuery();
+                try
+                {
+                    string sql = "INSERT INTO TRN_SHIME (id, company_code, shop_code, active_date, kaisu, time, " + String.Join(", ", cols) +
+                        ") VALUES (@id, @company_code, @shop_code, @active_date, @kaisu, @time, @" + String.Join(", @", cols) + "); ";
+                    logger.Debug("実行SQL[" + sql + "]");
+                    com = new SQLiteCommand(sql, cn);
+                    com.Parameters.AddWithValue("@id", dbGetShimeNextIDnum());
+                    com.Parameters.AddWithValue("@company_code", company_code);
+                    com.Parameters.AddWithValue("@shop_code", shop_code);
+                    com.Parameters.AddWithValue("@active_date", today_date);
+                    com.Parameters.AddWithValue("@kaisu", kaiten_kaisu.ToString());
+                    com.Parameters.AddWithValue("@time", time);
+                    for (int i = 0; i < cols.Length; i++)
+                    {
+                        com.Parameters.AddWithValue("@" + cols[i], vals[i].Text.Replace(",", ""));
+                    }
+                    com.ExecuteNonQuery();
+
+                    //店舗情報を締め済みにする。開店回数はそのまま残し、再開店は次の回になる。
+                    sql = "UPDATE M_BASE_SHOP_INFO SET before_closed_day = @active_date, kurikoshi_genkin = @kurikoshi, " +
+                        "kaiten_flg = '0', shime_flg = '1', updatetime = @time WHERE company_code = @company_code AND shop_code = @shop_code; ";
+                    logger.Debug("実行SQL[" + sql + "]");
+                    com = new SQLiteCommand(sql, cn);
+                    com.Parameters.AddWithValue("@active_date", today_date);
+                    com.Parameters.AddWithValue("@kurikoshi", new_kurikoshi.ToString());
+                    com.Parameters.AddWithValue("@time", time);
+                    com.Parameters.AddWithValue("@company_code", company_code);
+                    com.Parameters.AddWithValue("@shop_code", shop_code);
+                    com.ExecuteNonQuery();
+
+                    com = new SQLiteCommand("commit", cn);
+                    com.ExecuteNonQuery();
+                }
+                catch (Exception ex)
+                {
+                    //エラーの場合戻す。
+                    System.Console.Write(ex.ToString());
+
+                    com = new SQLiteCommand("rollback", cn);
+                    com.ExecuteNonQuery();
+                    throw ex;
+                }
+                finally { cn.Close(); }
+            }
+
+            before_close_date = today_date;
+            kurikoshi = new_kurikoshi;
+            kaitensyori_flg = 0;
+            shime_flg = 1;
+            shime_time = time;
+
+            //本部へ当日分を送る。
+            if (new IniHelper().getValueString("SERVER", "ENABLE") == "1")
+            {
+                Synchronize.sync(SYNC_DIRECTION.UPLOAD_DATA, today_date);
+            }
+            this.tabControl1.SelectedIndex = 5;
         }
 
         //-----------------------------------------------------------------------

@@ -3396,6 +3396,7 @@ namespace cyrenix
             this.shime_fix.TabIndex = 8;
             this.shime_fix.Text = "締め確定";
             this.shime_fix.UseVisualStyleBackColor = true;
+            this.shime_fix.Click += new System.EventHandler(this.shime_fix_Click);
             // 
             // tabPage6
             // 
