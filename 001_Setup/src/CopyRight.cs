@@ -34,7 +34,7 @@ namespace Setup
 
         private void btn_ok_Click(object sender, EventArgs e)
         {
-            this.Close();
+            this.DialogResult = DialogResult.OK;
         }
     }
 }

@@ -163,6 +163,7 @@ namespace Setup
             // The script is written to a fixed file in the Templates folder, so two runs at once
             // would overwrite each other's script.
             string ctl = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Templates) + "\\welletro_install.vbs";
+            Directory.CreateDirectory(System.Environment.GetFolderPath(System.Environment.SpecialFolder.Templates));
 
             using (FileStream fs = new FileStream(ctl, FileMode.Create, FileAccess.Write))
             {
@@ -187,9 +188,9 @@ namespace Setup
 
             if (File.Exists(ctl))
             {
-                // The script is started through its file association and waited on, so the
-                // shortcut exists before the file is deleted.
-                Process prc = Process.Start(ctl);
+                // The script is run by the script host and waited on, so the shortcut exists
+                // before the file is deleted.
+                Process prc = Process.Start("wscript.exe", "\"" + ctl + "\"");
                 prc.WaitForExit();
                 prc.Close();
 
@@ -377,7 +378,10 @@ namespace Setup
             #region ショートカット関連の初期化
             // The shortcut paths are built from the current user's Start Menu, and StartMenuDir
             // ends with a backslash so the link names can be appended directly.
-            StartMenuCompanyDir = Environment.GetFolderPath(System.Environment.SpecialFolder.StartMenu) + "\\braberio";
+            // Mono has no Start menu folder; the freedesktop menu folder stands for it.
+            string startMenu = Environment.GetFolderPath(System.Environment.SpecialFolder.StartMenu);
+            if (startMenu == "") startMenu = Environment.GetFolderPath(System.Environment.SpecialFolder.LocalApplicationData) + "/applications";
+            StartMenuCompanyDir = startMenu + "\\braberio";
             StartMenuDir = StartMenuCompanyDir + "\\れじすた。\\";
             ExeLink = StartMenuDir + "れじすた。.lnk";
 
@@ -386,10 +390,12 @@ namespace Setup
             #region パラメーター判定
             if (args != null && args.Length > 0)
             {
-                // Only "/uninstall" (any case) as the first argument is accepted; other arguments
-                // are ignored.
+                // "/uninstall" (any case) runs the uninstaller; an existing file is the setting.ini
+                // the register's update passes, which Install reads; anything else is an error.
                 if (args[0].ToLower() == "/uninstall")
                     Application.Run(new Uninstall());
+                else if (File.Exists(args[0]))
+                    Application.Run(new Install(args));
                 else
                 {
                     MessageBox.Show("パラメーターエラー！");
@@ -399,9 +405,9 @@ namespace Setup
             else
             {
                 // The two forms run one after the other; the install form opens only once the
-                // first form has closed.
-                Application.Run(new CopyRight());
-                Application.Run(new Install());
+                // terms were agreed to.
+                if (new CopyRight().ShowDialog() == DialogResult.OK)
+                    Application.Run(new Install());
             }
             #endregion
         }

@@ -12,12 +12,18 @@ namespace Setup
     public partial class Install : Form
     {
         string errmsg = null;
+        string[] args = new string[0];
         public Install()
         {
             InitializeComponent();
             // Turns off the cross-thread check because the background worker reads and writes form
             // controls directly.
             Control.CheckForIllegalCrossThreadCalls = false;
+        }
+
+        public Install(string[] args) : this()
+        {
+            this.args = args;
         }
 
         private void install_btn_Click(object sender, EventArgs e)
@@ -215,7 +221,7 @@ namespace Setup
                 string[] staticFile = System.IO.Directory.GetFiles(Application.StartupPath);
                 foreach (string f in staticFile)
                 {
-                    File.Copy(f, inspath_textbox.Text + "update\\" + f.Substring(f.LastIndexOf("\\")+1));
+                    File.Copy(f, inspath_textbox.Text + "update\\" + Path.GetFileName(f));
                 }
                 if (!Directory.Exists(inspath_textbox.Text + "Excel"))
                 {
@@ -352,10 +358,8 @@ namespace Setup
                 bool uninstall_ini = false;
                 string disp_port = null;
                 string drawer_port = null;
-                // GetCommandLineArgs puts the executable path first, so args[0] is always an
-                // existing file and uninstall_ini is normally true; the file is then read as an
-                // ini.
-                string[] args = System.Environment.GetCommandLineArgs();
+                // Main hands on its arguments: on the update route args[0] is the setting.ini of
+                // the earlier install.
                 if (args.Length > 0)
                 {
                     if (System.IO.File.Exists(args[0].ToString().Trim()))
@@ -387,7 +391,7 @@ namespace Setup
                 }
                 else
                 {
-                    inspath_textbox.Text = Directory.GetDirectoryRoot(Environment.GetFolderPath(Environment.SpecialFolder.Windows)) + "welletro\\reji\\";
+                    inspath_textbox.Text = Directory.GetDirectoryRoot(Environment.GetFolderPath(Environment.SpecialFolder.Windows) + Path.DirectorySeparatorChar) + "welletro\\reji\\";
                 }
                 if (!inspath_textbox.Text.EndsWith("\\")) 
                     inspath_textbox.Text += "\\";

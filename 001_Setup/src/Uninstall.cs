@@ -25,8 +25,8 @@ namespace Setup
             // BaseDirectory ends with a backslash. The uninstaller is taken to run from a
             // subfolder of the install folder, so its parent is the install root.
             string path = AppDomain.CurrentDomain.BaseDirectory;
-            string curr = path.TrimEnd('\\');
-            curr = curr.Substring(0, curr.LastIndexOf('\\')) + "\\";
+            string curr = path.TrimEnd('\\', Path.DirectorySeparatorChar);
+            curr = Path.GetDirectoryName(curr) + Path.DirectorySeparatorChar;
 
             string inipath = curr + @"setting.ini";
 
@@ -39,8 +39,9 @@ namespace Setup
 
             IniHelper hlp = new IniHelper(inipath);
 
-            dbpath = hlp.getValueString(IniHelper.SecDB.Section, IniHelper.SecDB.KeyPath);
-            inspath = hlp.getValueString(IniHelper.SecAPP.Section, IniHelper.SecAPP.KeyInstallLocation);
+            // The paths were written with \; under Mono the separator is /.
+            dbpath = hlp.getValueString(IniHelper.SecDB.Section, IniHelper.SecDB.KeyPath).Replace('\\', Path.DirectorySeparatorChar);
+            inspath = hlp.getValueString(IniHelper.SecAPP.Section, IniHelper.SecAPP.KeyInstallLocation).Replace('\\', Path.DirectorySeparatorChar);
 
             // Stops unless the install root found here matches INSTALLLOCATION in the INI and both
             // the DB and install folders still exist.
@@ -88,9 +89,9 @@ namespace Setup
 
                         saveDBDir = saveDB_dialog.SelectedPath;
 
-                        // Substring test: the target is refused if its path appears anywhere
-                        // inside either path, which includes any parent folder of them.
-                        if (inspath.ToLower().IndexOf(saveDBDir.ToLower()) >= 0 || dbpath.ToLower().IndexOf(saveDBDir.ToLower()) >= 0)
+                        // Substring test: the target is refused if it is the install or DB folder
+                        // or lies inside one, since the delete script removes both.
+                        if ((saveDBDir + Path.DirectorySeparatorChar).ToLower().IndexOf(inspath.ToLower()) >= 0 || (saveDBDir + Path.DirectorySeparatorChar).ToLower().IndexOf(dbpath.ToLower()) >= 0)
                         {
                             MessageBox.Show("コピー先は現在のインストールフォルダー或いはDBフォルダーの中に指定できません、もう一度選択してください。");
                         }
@@ -117,11 +118,11 @@ namespace Setup
                             // clash throws.
                             foreach (string f in Directory.GetFiles(dbpath))
                             {
-                                string of = f.Substring(f.LastIndexOf('\\') + 1);
+                                string of = Path.GetFileName(f);
                                 File.Copy(f, saveDBDir + "\\db\\" + of);
                             }
                             // The INI goes next to the "db" folder, under its original file name.
-                            File.Copy(inipath, saveDBDir + "\\" + inipath.Substring(inipath.LastIndexOf('\\') + 1));
+                            File.Copy(inipath, saveDBDir + "\\" + Path.GetFileName(inipath));
 
                             MessageBox.Show("DBのバックアップが完了しました。アンインストール処理を実行します。");
                             break;
@@ -159,7 +160,8 @@ namespace Setup
                 if (File.Exists(desktopPath + @"\unins_welletro.bat"))
                 {
                     Process p = new Process();
-                    p.StartInfo.FileName = desktopPath + @"\unins_welletro.bat";
+                    p.StartInfo.FileName = "cmd.exe";
+                    p.StartInfo.Arguments = "/c \"" + desktopPath + @"\unins_welletro.bat" + "\"";
                     p.StartInfo.UseShellExecute = false;
                     p.StartInfo.CreateNoWindow = true;
                     // The script is started before exit and waits about two seconds with ping, so

@@ -4,7 +4,8 @@
  * for Mono on Linux, where kernel32 does not exist. Mapped with <dllmap> in each
  * program's .config. Win32 semantics the callers rely on: section and key names
  * match without regard to case, values are trimmed, a missing file, section or
- * key gives the default, and a write creates the file, section and key.
+ * key gives the default, and a write creates the file, section and key; a file
+ * name may use \ as its separator, as Windows paths do.
  */
 #include <ctype.h>
 #include <stdio.h>
@@ -21,10 +22,20 @@ static char *trim(char *s)
     return s;
 }
 
+/* Opens the file with \ in its name read as /. */
+static FILE *open_ini(const char *path, const char *mode)
+{
+    char name[4096], *c;
+    snprintf(name, sizeof name, "%s", path);
+    for (c = name; *c; c++)
+        if (*c == '\\') *c = '/';
+    return fopen(name, mode);
+}
+
 /* Reads the whole file; NULL when it does not exist. */
 static char *slurp(const char *path)
 {
-    FILE *f = fopen(path, "rb");
+    FILE *f = open_ini(path, "rb");
     long n;
     char *buf;
     if (!f) return NULL;
@@ -91,7 +102,7 @@ int WritePrivateProfileString(const char *section, const char *key, const char *
     FILE *f;
     int in_section = 0, section_seen = 0, written = 0;
     if (!section) return 0;
-    f = fopen(file, "wb");
+    f = open_ini(file, "wb");
     if (!f) {
         free(text);
         return 0;
