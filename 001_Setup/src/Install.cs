@@ -194,7 +194,7 @@ namespace Setup
                 // expand.exe is given the target without its trailing backslash, because a
                 // backslash right before the closing quote would escape the quote. Example:
                 // "C:\welletro\reji\" becomes "C:\welletro\reji".
-                string c = "\"" + Application.StartupPath + "\\setup.cab\" /F:*.* \"" + inspath_textbox.Text.Substring(0,inspath_textbox.Text.Length - 1)  + "\"";
+                string c = "\"" + Path.Combine(Program.AppPath, "setup.cab") + "\" /F:*.* \"" + inspath_textbox.Text.Substring(0,inspath_textbox.Text.Length - 1)  + "\"";
                 cmd.StartInfo.Arguments = c;
                 cmd.Start();
                 cmd.WaitForExit();
@@ -218,7 +218,7 @@ namespace Setup
 
                 // Copies the whole installer folder, including setup.exe and setup.cab, so the
                 // uninstall shortcut can run it after the source media is gone.
-                string[] staticFile = System.IO.Directory.GetFiles(Application.StartupPath);
+                string[] staticFile = System.IO.Directory.GetFiles(Program.AppPath);
                 foreach (string f in staticFile)
                 {
                     File.Copy(f, inspath_textbox.Text + "update\\" + Path.GetFileName(f));
