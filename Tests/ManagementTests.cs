@@ -87,20 +87,22 @@ public class ManagementTests
     }
 
     [Fact]
-    public void SettlementMethodIsSavedWithItsFlagsAndListedAgain()
+    public void SettlementMethodIsSavedWithItsFlagsAndOfferedInThePaymentDialog()
     {
         TestEnv.NewDb();
         var form = Open(new seisan_kanri(), "seikyuu_kanri_Load");
         var grid = Grid(form);
         var row = NewRow(form, grid);
-        row.Cells[3].Value = "クレジット";
-        Tick(grid, row.Index, 8, true);
+        row.Cells[3].Value = "商品券";
+        Tick(grid, row.Index, 7, true);
         Confirm(form, "dbsave_Click");
 
-        Assert.Equal("11", Db("SELECT seisan1_flg || del_flg FROM M_SEISAN_HOUHOU WHERE name = 'クレジット'"));
         grid = Grid(Open(new seisan_kanri(), "seikyuu_kanri_Load"));
-        Assert.Equal("クレジット", grid.Rows[grid.RowCount - 1].Cells[3].Value);
-        Assert.Equal(true, grid.Rows[grid.RowCount - 1].Cells[8].Value);
+        Assert.Equal("商品券", grid.Rows[grid.RowCount - 1].Cells[3].Value);
+        Assert.Equal(true, grid.Rows[grid.RowCount - 1].Cells[7].Value);
+        var pay = Open(new kaikei_sub2(1000, 1000, 0, 0, 1, 100, "20240105", 1), "kaikei_sub2_Load");
+        Assert.Equal("商品券", TestEnv.Get<Button>(pay, "seisan_btn2").Text);
+        Assert.Equal("1", TestEnv.Get<string[]>(pay, "seisan_genkin_flg")[2]);
     }
 
     [Fact]
@@ -202,5 +204,27 @@ public class ManagementTests
         {
             if (before == null) System.IO.File.Delete(ini); else System.IO.File.WriteAllText(ini, before);
         }
+    }
+
+    [Fact]
+    public void IncomeListExportWritesTheListedRows()
+    {
+        TestEnv.NewDb();
+        Db("INSERT INTO TRN_NYUKIN_INFO VALUES (1, '0001', '0001', '20240105', 1, '1', 1000, '両替', '20240105100000', '1', '1'),"
+            + " (2, '0001', '0001', '20240105', 2, '1', 500, '', '20240105113000', '1', '0')");
+        string file = AppDomain.CurrentDomain.BaseDirectory + "Excel/入金明細.xls";
+        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+        System.IO.File.Delete(file);
+        var form = Open(new nyumeisai("20240105"), "nyumeisai_Load");
+        var answer = new Timer { Interval = 50 };
+        answer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) { f.DialogResult = DialogResult.Yes; break; } };
+        answer.Start();
+        TestEnv.Call(form, "Excel_file_edit_Click", form, EventArgs.Empty);
+        answer.Dispose();
+
+        var lines = System.IO.File.ReadAllLines(file);
+        Assert.Equal(3, lines.Length);
+        Assert.Equal("2024010500000001\t2024年01月05日\t釣銭\t1000\t両替\t2024年01月05日10時00分00秒\t1", lines[1]);
+        Assert.StartsWith("2024010500000002\t", lines[2]);
     }
 }

@@ -510,13 +510,13 @@ namespace cyrenix
         }
         /// <summary>
         /// Releases one COM reference and ignores null, so the finally block can call it for
-        /// objects that were never created.
+        /// objects that were never created, and objects that are not COM objects (the Excel stand-in).
         /// </summary>
         private static void ReleaseComObject(object target)
         {
             try
             {
-                if (target != null)
+                if (target != null && Marshal.IsComObject(target))
                 {
                     Marshal.ReleaseComObject(target);
                 }
