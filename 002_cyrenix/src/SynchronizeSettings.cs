@@ -849,7 +849,6 @@ namespace cyrenix
                     cmd.Parameters.AddWithValue("@sys_val", upload_date ?? "");
                     Int32 count = cmd.ExecuteNonQuery();
                     cn.Close();
-                    cn.Dispose();
                 }
                 catch (Exception e)
                 {
