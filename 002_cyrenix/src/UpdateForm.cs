@@ -117,6 +117,7 @@ namespace cyrenix
 						    ps.StartInfo.Arguments = "\"" + AppDomain.CurrentDomain.BaseDirectory + "setting.ini\"";
 							ps.Start();
 							
+                            Invoke(new MethodInvoker(Application.Exit)); // Mono: フォームはUIスレッドで閉じ、次の Exit でメインのループを終える
                             Application.Exit();
                         }
                         else
@@ -153,7 +154,7 @@ namespace cyrenix
         }
         private static bool IsInsideFolder(string folder, string name)
         {
-            string basePath = Path.GetFullPath(folder).TrimEnd('\\') + "\\";
+            string basePath = Path.GetFullPath(folder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
             string fullPath = Path.GetFullPath(Path.Combine(folder, name));
             return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
         }
