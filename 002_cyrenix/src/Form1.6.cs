@@ -200,6 +200,67 @@ namespace cyrenix
             }
         }
         /// <summary>
+        /// Opens the cash drawer on the DROWERCOMPORT serial port; an empty setting means no
+        /// drawer. It runs after a sale is committed, so a fault is only logged.
+        /// </summary>
+        private void cmCasherOpen()
+        {
+            string port = ConfigurationManager.AppSettings["DROWERCOMPORT"];
+            if (port == null || port.Length == 0)
+            {
+                return;
+            }
+            // ESC p 0 25 250: drawer kick pulse on pin 2, 50 ms on, 500 ms off.
+            byte[] kick = { 0x1B, 0x70, 0x00, 0x19, 0xFA };
+            try
+            {
+                serialPort1.PortName = port;
+                serialPort1.Open();
+                serialPort1.Write(kick, 0, kick.Length);
+            }
+            catch (Exception ex)
+            {
+                logger.Debug(ex.ToString());
+            }
+            finally
+            {
+                serialPort1.Close();
+            }
+        }
+
+        //-----------------------------------------------------------------------
+        // 機　能 保持期間（HOJIKIKAN日）を過ぎたトランザクションデータの削除
+        // 引　数 なし
+        // 戻り値 なし
+        //-----------------------------------------------------------------------
+        private void dbTableUpdate()
+        {
+            // Runs on a worker thread after a sale, so it touches no control, uses its own
+            // connection and only logs its errors.
+            string cut = DateTime.Today.AddDays(-HOJIKIKAN).ToString("yyyyMMdd");
+            try
+            {
+                using (SQLiteConnection cn = new SQLiteConnection("Data Source=" + ConfigurationManager.AppSettings["DBFILE"]))
+                {
+                    cn.Open();
+                    using (SQLiteTransaction tx = cn.BeginTransaction())
+                    {
+                        for (int i = 0; i < DEL_TABLE_NUM; i++)
+                        {
+                            SQLiteCommand com = new SQLiteCommand("DELETE FROM " + DEL_FROM[i] + " WHERE " + DEL_WHERE_DATE[i] + " < @cut; ", cn, tx);
+                            com.Parameters.AddWithValue("@cut", cut);
+                            com.ExecuteNonQuery();
+                        }
+                        tx.Commit();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                logger.Debug(ex.ToString());
+            }
+        }
+        /// <summary>
         /// The amount discount and the percentage discount are mutually exclusive: setting one
         /// zeroes the other before totals are recalculated.
         /// </summary>
@@ -461,7 +522,6 @@ namespace cyrenix
 
                     reader.Close();
                     conn.Close();
-                    conn.Dispose();
                 }
                 catch (Exception ex)
                 {
@@ -495,7 +555,6 @@ namespace cyrenix
                     memo = reader.GetString(4);
                     reader.Close();
                     conn.Close();
-                    conn.Dispose();
                 }
                 catch (Exception ex)
                 {
