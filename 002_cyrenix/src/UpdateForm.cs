@@ -113,7 +113,7 @@ namespace cyrenix
                             bw.ReportProgress(90, "インストールします...");
 						    // インストーラー実行！
 						    Process ps = new Process();
-						    ps.StartInfo.FileName = dlFolder + "\\setup.exe";
+						    ps.StartInfo.FileName = (dlFolder + "\\setup.exe").Replace('\\', Path.DirectorySeparatorChar); // Mono: \ のままでは setup.exe が自分のフォルダを取り違える
 						    ps.StartInfo.Arguments = "\"" + AppDomain.CurrentDomain.BaseDirectory + "setting.ini\"";
 							ps.Start();
 							
