@@ -66,7 +66,7 @@ public class SyncTests : IDisposable
             + "<data><row><cell>7</cell><cell/><cell/><cell>5</cell><cell>コーヒー</cell><cell>450</cell><cell>0</cell></row></data></table>"
             + "</root>");
 
-        Assert.Equal(DialogResult.OK, Synchronize.sync(SYNC_DIRECTION.DOWNLOAD_MASTER_DATA, "20261213"));
+        Assert.Equal(DialogResult.OK, Sync(SYNC_DIRECTION.DOWNLOAD_MASTER_DATA));
 
         Assert.Equal("C100|S200|8", Query(db, "select company_code||'|'||shop_code||'|'||tax_rate from M_BASE_SHOP_INFO"));
         Assert.Equal("C100|S200|ドリンク", Query(db, "select company_code||'|'||shop_code||'|'||name from M_MENU"));
@@ -78,7 +78,7 @@ public class SyncTests : IDisposable
     {
         TestEnv.NewDb();
 
-        Assert.Equal(DialogResult.OK, Synchronize.sync(SYNC_DIRECTION.DOWNLOAD_MASTER_DATA, "20261213"));
+        Assert.Equal(DialogResult.OK, Sync(SYNC_DIRECTION.DOWNLOAD_MASTER_DATA));
 
         var menu = Table(Path.Combine(data, "masters", "C100_S200.xml"), "M_MENU");
         Assert.Equal("その他", menu.rows.Single().cell[Array.FindIndex(menu.cols, c => c.colname == "name")].value);
@@ -95,7 +95,7 @@ public class SyncTests : IDisposable
                 + "(1, 'C100', 'S200', '20261213', '1200'), (2, 'C100', 'S200', '20261212', '800')", cn).ExecuteNonQuery();
         }
 
-        Assert.Equal(DialogResult.OK, Synchronize.sync(SYNC_DIRECTION.UPLOAD_DATA, "20261213"));
+        Assert.Equal(DialogResult.OK, Sync(SYNC_DIRECTION.UPLOAD_DATA));
 
         var uriage = Table(Directory.GetFiles(Path.Combine(data, "uploads", "T01")).Single(), "trn_uriage_info");
         Assert.Equal(new[] { "1200" }, uriage.rows.Select(r => r.cell[Array.FindIndex(uriage.cols, c => c.colname == "uriage")].value));
@@ -139,6 +139,21 @@ public class SyncTests : IDisposable
         File.Delete(run);
         Directory.Delete(Path.GetDirectoryName(files[0]), true);
         Assert.Equal(new[] { "readme.txt", "setup.exe" }, files.Select(Path.GetFileName).OrderBy(n => n));
+    }
+
+    /// <summary>Runs a sync for 2026-12-13; a failed one leaves its dialog open, so it is closed (オフライン) after 30 s.</summary>
+    static DialogResult Sync(SYNC_DIRECTION direction)
+    {
+        var timer = new System.Windows.Forms.Timer { Interval = 30000 };
+        timer.Tick += (s, e) =>
+        {
+            timer.Stop();
+            foreach (var f in Application.OpenForms.OfType<SynchronizeSettings>().ToArray())
+                TestEnv.Call(f, "offline_btn_Click", null, null);
+        };
+        timer.Start();
+        try { return Synchronize.sync(direction, "20261213"); }
+        finally { timer.Dispose(); }
     }
 
     static string Query(string db, string sql)
