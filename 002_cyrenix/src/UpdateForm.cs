@@ -113,10 +113,11 @@ namespace cyrenix
                             bw.ReportProgress(90, "インストールします...");
 						    // インストーラー実行！
 						    Process ps = new Process();
-						    ps.StartInfo.FileName = dlFolder + "\\setup.exe";
+						    ps.StartInfo.FileName = (dlFolder + "\\setup.exe").Replace('\\', Path.DirectorySeparatorChar); // Mono: \ のままでは setup.exe が自分のフォルダを取り違える
 						    ps.StartInfo.Arguments = "\"" + AppDomain.CurrentDomain.BaseDirectory + "setting.ini\"";
 							ps.Start();
 							
+                            Invoke(new MethodInvoker(Application.Exit)); // Mono: フォームはUIスレッドで閉じ、次の Exit でメインのループを終える
                             Application.Exit();
                         }
                         else
@@ -153,7 +154,7 @@ namespace cyrenix
         }
         private static bool IsInsideFolder(string folder, string name)
         {
-            string basePath = Path.GetFullPath(folder).TrimEnd('\\') + "\\";
+            string basePath = Path.GetFullPath(folder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
             string fullPath = Path.GetFullPath(Path.Combine(folder, name));
             return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
         }
