@@ -103,14 +103,14 @@ public class DeviceTests
     }
 
     // Tab 6 and every sale call cmCasherOpen: the drawer port gets the kick ESC p 0 25 250.
-    [Fact(Skip = "Form1 does not compile yet")]
+    [Fact]
     public void CasherOpenKicksTheDrawer()
     {
         using (var pty = new PtyPair())
         {
             TestEnv.NewDb();
             TestEnv.SetAppSetting("DROWERCOMPORT", pty.Port);
-            var form = (Form)Activator.CreateInstance(typeof(CM_util).Assembly.GetType("cyrenix.Form1"));
+            var form = new Form1();
             TestEnv.Call(form, "cmCasherOpen");
             Assert.Equal(new byte[] { 0x1B, 0x70, 0x00, 0x19, 0xFA }, pty.Read(5));
         }

@@ -3484,6 +3484,7 @@ namespace cyrenix
             this.kanri_nyukin_naiyou_btn.TabIndex = 4;
             this.kanri_nyukin_naiyou_btn.Text = "入金内容";
             this.kanri_nyukin_naiyou_btn.UseVisualStyleBackColor = true;
+            this.kanri_nyukin_naiyou_btn.Click += new System.EventHandler(this.kanri_nyukin_naiyou_btn_Click);
             // 
             // kanri_shukin_naiyou_btn
             // 
@@ -3494,6 +3495,7 @@ namespace cyrenix
             this.kanri_shukin_naiyou_btn.TabIndex = 5;
             this.kanri_shukin_naiyou_btn.Text = "出金項目";
             this.kanri_shukin_naiyou_btn.UseVisualStyleBackColor = true;
+            this.kanri_shukin_naiyou_btn.Click += new System.EventHandler(this.kanri_shukin_naiyou_btn_Click);
             // 
             // kanri_seikyu_btn
             // 
@@ -3504,6 +3506,7 @@ namespace cyrenix
             this.kanri_seikyu_btn.TabIndex = 6;
             this.kanri_seikyu_btn.Text = "精算項目";
             this.kanri_seikyu_btn.UseVisualStyleBackColor = true;
+            this.kanri_seikyu_btn.Click += new System.EventHandler(this.kanri_seikyu_btn_Click);
             // 
             // button11
             // 
@@ -3524,6 +3527,7 @@ namespace cyrenix
             this.kanri_tenki.TabIndex = 8;
             this.kanri_tenki.Text = "天気";
             this.kanri_tenki.UseVisualStyleBackColor = true;
+            this.kanri_tenki.Click += new System.EventHandler(this.kanri_tenki_Click);
             // 
             // kanri_ninzu_btn
             // 
@@ -3534,6 +3538,7 @@ namespace cyrenix
             this.kanri_ninzu_btn.TabIndex = 9;
             this.kanri_ninzu_btn.Text = "人数";
             this.kanri_ninzu_btn.UseVisualStyleBackColor = true;
+            this.kanri_ninzu_btn.Click += new System.EventHandler(this.kanri_ninzu_btn_Click);
             // 
             // button2
             // 
@@ -3544,6 +3549,7 @@ namespace cyrenix
             this.button2.TabIndex = 10;
             this.button2.Text = "科目登録";
             this.button2.UseVisualStyleBackColor = true;
+            this.button2.Click += new System.EventHandler(this.button2_Click);
             // 
             // kanri_kamoku_cross_btn
             // 
@@ -3554,6 +3560,7 @@ namespace cyrenix
             this.kanri_kamoku_cross_btn.TabIndex = 11;
             this.kanri_kamoku_cross_btn.Text = "科目紐付け";
             this.kanri_kamoku_cross_btn.UseVisualStyleBackColor = true;
+            this.kanri_kamoku_cross_btn.Click += new System.EventHandler(this.kanri_kamoku_cross_btn_Click);
             // 
             // groupBox11
             // 
@@ -3587,6 +3594,7 @@ namespace cyrenix
             this.kanri_nyukin_shyusei.TabIndex = 1;
             this.kanri_nyukin_shyusei.Text = "入金修正";
             this.kanri_nyukin_shyusei.UseVisualStyleBackColor = true;
+            this.kanri_nyukin_shyusei.Click += new System.EventHandler(this.kanri_nyukin_shyusei_Click);
             // 
             // kanri_uriage_shyusei
             // 
@@ -3731,6 +3739,7 @@ namespace cyrenix
             this.port_setting_btn.TabIndex = 0;
             this.port_setting_btn.Text = "ポート設定";
             this.port_setting_btn.UseVisualStyleBackColor = true;
+            this.port_setting_btn.Click += new System.EventHandler(this.port_setting_btn_Click);
             // 
             // button4
             // 
@@ -3741,6 +3750,7 @@ namespace cyrenix
             this.button4.TabIndex = 1;
             this.button4.Text = "アップデート";
             this.button4.UseVisualStyleBackColor = true;
+            this.button4.Click += new System.EventHandler(this.button4_Click);
             // 
             // tabPage7
             // 
