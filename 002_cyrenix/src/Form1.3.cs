@@ -657,7 +657,8 @@ namespace cyrenix {
 						before_close_date = reader.IsDBNull(2) ? "19000101" : reader.GetString(2);
 						kaitensyori_flg = int.Parse(reader.GetString(4));
 						kurikoshi = Decimal.Parse(reader.GetString(3));
-						kaiten_memo.Text = reader.IsDBNull(6) ? "" : reader.GetString(6);
+						weather = reader.IsDBNull(7) ? "" : reader.GetString(7);
+						kaiten_weather_info.Text = weather;
 						// The opening count carries on only within the same day. After a close
 						// today, the next opening becomes count+1, while an open shop keeps its
 						// current count. On any other day the count starts again at 1.
