@@ -31,6 +31,43 @@ public class SlipTests
         return form;
     }
 
+    /// <summary>Types digits on the next keypad and registers them; null cancels it.</summary>
+    static void Keypad(string digits)
+    {
+        TestEnv.WhenShown<numberInput_sub>(n =>
+        {
+            if (digits == null)
+            {
+                TestEnv.Call(n, "cancel_btn_Click", n, EventArgs.Empty);
+                return;
+            }
+            foreach (char c in digits)
+            {
+                TestEnv.Call(n, "num" + c + "_Click", n, EventArgs.Empty);
+            }
+            TestEnv.Call(n, "enter_btn_Click", n, EventArgs.Empty);
+        });
+    }
+
+    /// <summary>Answers the next modal box (a confirmation) with Yes; the register itself is shown too.</summary>
+    static void AnswerYes()
+    {
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f.Modal)
+                {
+                    timer.Dispose();
+                    f.DialogResult = DialogResult.Yes;
+                    return;
+                }
+            }
+        };
+        timer.Start();
+    }
+
     // After a restart the opening tab shows the day's weather again, and opening again keeps it.
     [Fact]
     public void WeatherOfTheOpenDayIsReadBackAtStartUp()
@@ -40,6 +77,28 @@ public class SlipTests
             Assert.Equal("晴れ", TestEnv.Get<Label>(form, "kaiten_weather_info").Text);
             TestEnv.Call(form, "kaiten_enter_btn_Click", form, EventArgs.Empty);
             Assert.Equal("晴れ", Db("SELECT weather FROM M_BASE_SHOP_INFO"));
+        }
+    }
+
+    // A payment entered on the "（新規）" row is saved with the preselected kind and listed.
+    [Fact]
+    public void NewPaymentIsSavedWithTheFirstKindAndListed()
+    {
+        using (var form = OpenShop())
+        {
+            TestEnv.Get<TabControl>(form, "tabControl1").SelectedIndex = 3;
+            var list = TestEnv.Get<ListView>(form, "shiharai_ListView1");
+            list.Items[0].Selected = true;
+            TestEnv.Call(form, "shiharai_ListView1_SelectedIndexChanged", list, EventArgs.Empty);
+            Keypad("300");
+            TestEnv.Call(form, "shiharai_kingaku_MouseClick", null, null);
+            TestEnv.Get<TextBox>(form, "shiharai_aitesaki").Text = "その他";
+            TestEnv.Get<Label>(form, "shiharai_aitesaki_id").Text = "1";
+            AnswerYes();
+            TestEnv.Call(form, "shiharai_new_Click", form, EventArgs.Empty);
+
+            Assert.Equal(2, list.Items.Count);
+            Assert.Equal("仕入", list.Items[1].SubItems[1].Text);
         }
     }
 }

@@ -48,7 +48,7 @@ namespace cyrenix
                 /** 1行目が新規登録項目か？ */
                 if (items[0] == "-1")
                 {
-                    shiharai_btn_select(sonota_btn1);
+                    shiharai_btn_select(shiharai_btn1);
                     kingaku = "0";
                     shiharai_new.Enabled = true;
                     shiharai_del.Enabled = false;
