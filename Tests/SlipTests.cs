@@ -68,6 +68,11 @@ public class SlipTests
         timer.Start();
     }
 
+    static void AddCoffee(Form1 form)
+    {
+        TestEnv.Call(form, "itembtn02_Click", TestEnv.Get<Button>(form, "itembtn02"), EventArgs.Empty);
+    }
+
     // After a restart the opening tab shows the day's weather again, and opening again keeps it.
     [Fact]
     public void WeatherOfTheOpenDayIsReadBackAtStartUp()
@@ -100,5 +105,54 @@ public class SlipTests
             Assert.Equal(2, list.Items.Count);
             Assert.Equal("仕入", list.Items[1].SubItems[1].Text);
         }
+    }
+
+    // Opening the flat-discount keypad and cancelling it keeps the flat discount.
+    [Fact]
+    public void CancelledFlatDiscountKeypadKeepsTheDiscount()
+    {
+        using (var form = OpenShop())
+        {
+            AddCoffee(form);
+            Keypad("100");
+            TestEnv.Call(form, "kaikei_nebiki_MouseClick", null, null);
+            Keypad(null);
+            TestEnv.Call(form, "kaikei_nebiki_MouseClick", null, null);
+
+            Assert.Equal("100", TestEnv.Get<TextBox>(form, "kaikei_nebiki").Text);
+            Assert.Equal("400", TestEnv.Get<TextBox>(form, "kaikei_seikyu").Text);
+        }
+    }
+
+    // Adding an item again that has a flat discount per unit takes the discount off the row total.
+    [Fact]
+    public void ItemAddedAgainKeepsItsFlatDiscountInTheTotal()
+    {
+        using (var form = OpenShop())
+        {
+            AddCoffee(form);
+            var grid = TestEnv.Get<DataGridView>(form, "ksikei_dataGridView1");
+            Keypad("50");
+            TestEnv.WhenShown<itemOrder>(d =>
+            {
+                TestEnv.Call(d, "item_nebikitan1_MouseClick", TestEnv.Get<TextBox>(d, "item_nebikitan1"), null);
+                TestEnv.Call(d, "button3_Click", d, EventArgs.Empty);
+            });
+            grid.CurrentCell = grid["cng_btn", 0];
+            TestEnv.Call(form, "ksikei_dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["cng_btn"].Index, 0));
+            AddCoffee(form);
+
+            Assert.Equal("100", grid["discount", 0].Value.ToString());
+            Assert.Equal("900", grid["total", 0].Value.ToString());
+        }
+    }
+
+    // Cancel in the item dialog gives back the line's discount in yen: 2 x 10% of 500.
+    [Fact]
+    public void CancelledItemDialogReturnsTheLineDiscount()
+    {
+        var dialog = new itemOrder("コーヒー", 500, 2, 0, 10);
+        TestEnv.Call(dialog, "button1_Click", dialog, EventArgs.Empty);
+        Assert.Equal(100m, dialog.getWarigakukei());
     }
 }

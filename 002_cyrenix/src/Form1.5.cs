@@ -463,10 +463,9 @@ namespace cyrenix
                         ksikei_dataGridView1["discount", i].Value = (wari + nebikigaku_wk).ToString();
 
                     }
-                    // wari holds only the percent part, so the flat per-unit cut is not taken out
-                    // of this total. long.Parse on the price throws for a hand-entered price with
-                    // decimals.
-                    ksikei_dataGridView1["total", i].Value = ((decimal)(long.Parse(itemcount_) * long.Parse(Itemprice_)) - wari);
+                    // The whole discount cell (flat and percent parts) is taken out of this total.
+                    // long.Parse on the price throws for a hand-entered price with decimals.
+                    ksikei_dataGridView1["total", i].Value = ((decimal)(long.Parse(itemcount_) * long.Parse(Itemprice_)) - decimal.Parse(ksikei_dataGridView1["discount", i].Value.ToString()));
                 }
             }
 

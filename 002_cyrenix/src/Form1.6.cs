@@ -266,12 +266,11 @@ namespace cyrenix
         /// </summary>
         private void kaikei_nebiki_MouseClick(object sender, MouseEventArgs e)
         {
-            string setnyukin = kaikei_waribiki.Text;
+            string setnyukin = kaikei_nebiki.Text;
             if (setnyukin == null || setnyukin == "")
             {
                 setnyukin = "0";
             }
-            // The dialog starts from the kaikei_waribiki value, not kaikei_nebiki.
             numberInput_sub numberInput_Sub = new numberInput_sub(decimal.Parse(setnyukin), 8);
             numberInput_Sub.ShowDialog(this);
             this.kaikei_nebiki.Text = numberInput_Sub.getString();

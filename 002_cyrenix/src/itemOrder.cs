@@ -908,9 +908,8 @@ namespace cyrenix
             tanka_ = tanka_org_;
             nebikigaku_ = nebikigaku_org_;
             wariritu_ = wariritu_org_;
-            // This adds an amount in yen to a percentage, so the value returned by getWarigakukei
-            // after cancel is not a yen subtotal unless one of the two is zero.
-            warigaku_kei_ = nebikigaku_ + wariritu_;
+            // The discount total is worked out again from the restored values.
+            setItemState();
             this.Close();
         }
 
