@@ -297,6 +297,9 @@ namespace cyrenix
             dataGridView1.MultiSelect = false;
             //行全体を選択
             dataGridView1.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            // Mono does not resize the columns when a cell is filled after Rows.Add(), so the
+            // filled columns are sized here.
+            dataGridView1.AutoResizeColumns();
         }
 
 
