@@ -1,7 +1,10 @@
 using System;
 using System.Configuration;
+using System.Data.SQLite;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,6 +24,16 @@ static class TestEnv
         File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Blank.db"), path);
         SetAppSetting("DBFILE", path);
         return path;
+    }
+
+    /// <summary>Runs SQL on the database that DBFILE names and returns the first value.</summary>
+    public static object Db(string sql)
+    {
+        using (var cn = new SQLiteConnection("Data Source=" + ConfigurationManager.AppSettings["DBFILE"]))
+        {
+            cn.Open();
+            return new SQLiteCommand(sql, cn).ExecuteScalar();
+        }
     }
 
     public static void SetAppSetting(string key, string value)
@@ -81,5 +94,58 @@ static class TestEnv
             }
         };
         timer.Start();
+    }
+}
+
+/// <summary>
+/// A serial device stood in by a socat pty pair: the program opens Port, the test reads Device.
+/// Mono's SerialPort opens a pty only with libptymodem.so in LD_PRELOAD (see README).
+/// </summary>
+sealed class PtyPair : IDisposable
+{
+    public readonly string Port, Device;
+    readonly Process socat;
+    readonly FileStream device;
+
+    public PtyPair()
+    {
+        Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("libptymodem.so"),
+            "the tests need LD_PRELOAD=.../libptymodem.so (see README)");
+        string dir = Path.Combine(Path.GetTempPath(), "cyrenix-pty-" + Guid.NewGuid().ToString("N"));
+        Directory.CreateDirectory(dir);
+        Port = Path.Combine(dir, "port");
+        Device = Path.Combine(dir, "device");
+        socat = Process.Start(new ProcessStartInfo("socat",
+            "pty,raw,echo=0,link=" + Port + " pty,raw,echo=0,link=" + Device) { UseShellExecute = false });
+        for (int i = 0; i < 50 && !(File.Exists(Port) && File.Exists(Device)); i++)
+        {
+            System.Threading.Thread.Sleep(100);
+        }
+        device = new FileStream(Device, FileMode.Open, FileAccess.Read);
+    }
+
+    /// <summary>The first count bytes that reach the device within 5 seconds.</summary>
+    public byte[] Read(int count)
+    {
+        var got = new MemoryStream();
+        var buf = new byte[count];
+        DateTime end = DateTime.Now.AddSeconds(5);
+        while (got.Length < count)
+        {
+            Task<int> read = device.ReadAsync(buf, 0, count - (int)got.Length);
+            if (!read.Wait(Math.Max(0, (int)(end - DateTime.Now).TotalMilliseconds)))
+            {
+                break;
+            }
+            got.Write(buf, 0, read.Result);
+        }
+        return got.ToArray();
+    }
+
+    public void Dispose()
+    {
+        socat.Kill();
+        socat.WaitForExit();
+        try { device.Dispose(); } catch (IOException) { }
     }
 }
