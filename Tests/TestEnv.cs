@@ -76,16 +76,17 @@ static class TestEnv
 
     /// <summary>
     /// Runs act on the next visible form of type T, from the message loop of the dialog that shows
-    /// it (ShowDialog), so a test can fill in and close a dialog that a handler opens.
+    /// it (ShowDialog), so a test can fill in and close a dialog that a handler opens. A type name
+    /// narrows it, e.g. "MessageBoxForm" for a message box while other forms are shown.
     /// </summary>
-    public static void WhenShown<T>(Action<T> act) where T : Form
+    public static void WhenShown<T>(Action<T> act, string typeName = null) where T : Form
     {
         var timer = new Timer { Interval = 50 };
         timer.Tick += (s, e) =>
         {
             foreach (Form f in Application.OpenForms)
             {
-                if (f is T && f.Visible)
+                if (f is T && f.Visible && (typeName == null || f.GetType().Name == typeName))
                 {
                     timer.Dispose();
                     act((T)f);
