@@ -56,6 +56,34 @@ public class SyncTests : IDisposable
     public void OpeningDownloadsTheServersMastersAndShop()
     {
         string db = TestEnv.NewDb();
+        ServerMasters();
+
+        Assert.Equal(DialogResult.OK, Sync(SYNC_DIRECTION.DOWNLOAD_MASTER_DATA));
+
+        Assert.Equal("C100|S200|8", Query(db, "select company_code||'|'||shop_code||'|'||tax_rate from M_BASE_SHOP_INFO"));
+        Assert.Equal("C100|S200|ドリンク", Query(db, "select company_code||'|'||shop_code||'|'||name from M_MENU"));
+        Assert.Equal("5|コーヒー|450", Query(db, "select menu_id||'|'||name||'|'||kingaku from M_MENU_ITEM"));
+    }
+
+    // The register's start (Form1_Load with ENABLE=1 in the setting.ini beside the program) downloads the
+    // masters before it reads the shop: the checkout tab's menu and item buttons are the server's.
+    [Fact]
+    public void RegisterStartShowsTheServersMenus()
+    {
+        TestEnv.NewDb();
+        ServerMasters();
+        using (var form = new Form1())
+        {
+            Guarded(() => { form.Show(); return DialogResult.OK; });
+            TestEnv.Call(form, "kaikei_init");
+            Assert.Equal("S200", TestEnv.Get<string>(form, "shop_code"));
+            Assert.Equal("ドリンク", TestEnv.Get<Button>(form, "menubtn1").Text);
+            Assert.Equal("コーヒー", TestEnv.Get<Button>(form, "itembtn01").Text);
+        }
+    }
+
+    void ServerMasters()
+    {
         Directory.CreateDirectory(Path.Combine(data, "masters"));
         File.WriteAllText(Path.Combine(data, "masters", "C100_S200.xml"), "<root>"
             + "<table name=\"M_MENU\"><columns><column name=\"id\"/><column name=\"company_code\"/><column name=\"shop_code\"/>"
@@ -65,12 +93,6 @@ public class SyncTests : IDisposable
             + "<column name=\"menu_id\"/><column name=\"name\"/><column name=\"kingaku\"/><column name=\"del_flg\"/></columns>"
             + "<data><row><cell>7</cell><cell/><cell/><cell>5</cell><cell>コーヒー</cell><cell>450</cell><cell>0</cell></row></data></table>"
             + "</root>");
-
-        Assert.Equal(DialogResult.OK, Sync(SYNC_DIRECTION.DOWNLOAD_MASTER_DATA));
-
-        Assert.Equal("C100|S200|8", Query(db, "select company_code||'|'||shop_code||'|'||tax_rate from M_BASE_SHOP_INFO"));
-        Assert.Equal("C100|S200|ドリンク", Query(db, "select company_code||'|'||shop_code||'|'||name from M_MENU"));
-        Assert.Equal("5|コーヒー|450", Query(db, "select menu_id||'|'||name||'|'||kingaku from M_MENU_ITEM"));
     }
 
     [Fact]
@@ -141,8 +163,14 @@ public class SyncTests : IDisposable
         Assert.Equal(new[] { "readme.txt", "setup.exe" }, files.Select(Path.GetFileName).OrderBy(n => n));
     }
 
-    /// <summary>Runs a sync for 2026-12-13; a failed one leaves its dialog open, so it is closed (オフライン) after 30 s.</summary>
+    /// <summary>Runs a sync for 2026-12-13.</summary>
     static DialogResult Sync(SYNC_DIRECTION direction)
+    {
+        return Guarded(() => Synchronize.sync(direction, "20261213"));
+    }
+
+    /// <summary>A failed sync leaves its dialog open, so it is closed (オフライン) after 30 s.</summary>
+    static DialogResult Guarded(Func<DialogResult> run)
     {
         var timer = new System.Windows.Forms.Timer { Interval = 30000 };
         timer.Tick += (s, e) =>
@@ -152,7 +180,7 @@ public class SyncTests : IDisposable
                 TestEnv.Call(f, "offline_btn_Click", null, null);
         };
         timer.Start();
-        try { return Synchronize.sync(direction, "20261213"); }
+        try { return run(); }
         finally { timer.Dispose(); }
     }
 
