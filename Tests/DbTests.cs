@@ -5,12 +5,6 @@ using Xunit;
 
 public class DbTests
 {
-    /// <summary>Answers the next message box (or other dialog) with the given result.</summary>
-    static void Answer(DialogResult result)
-    {
-        TestEnv.WhenShown<Form>(f => f.DialogResult = result);
-    }
-
     // A master screen saves through its own handler; opening it again shows the saved row.
     [Fact]
     public void NyukinMasterSavesAndReadsBack()
@@ -21,7 +15,7 @@ public class DbTests
         var grid = TestEnv.Get<DataGridView>(form, "dataGridView1");
         TestEnv.Call(form, "line_add_Click", form, EventArgs.Empty);
         grid.Rows[grid.RowCount - 1].Cells[3].Value = "売上金";
-        Answer(DialogResult.Yes);
+        TestEnv.Answer(DialogResult.Yes);
         TestEnv.Call(form, "dbsave_Click", form, EventArgs.Empty);
 
         var again = new nyukin_master_kanri();

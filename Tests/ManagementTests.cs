@@ -11,15 +11,6 @@ using Xunit;
 /// </summary>
 public class ManagementTests
 {
-    static object Db(string sql)
-    {
-        using (var cn = new SQLiteConnection("Data Source=" + ConfigurationManager.AppSettings["DBFILE"]))
-        {
-            cn.Open();
-            return new SQLiteCommand(sql, cn).ExecuteScalar();
-        }
-    }
-
     /// <summary>Runs the form's Load handler, as showing it would.</summary>
     static T Open<T>(T form, string load) where T : Form
     {
@@ -30,7 +21,7 @@ public class ManagementTests
     /// <summary>Answers the next confirmation box with Yes, then calls the handler.</summary>
     static void Confirm(Form form, string handler)
     {
-        TestEnv.WhenShown<Form>(m => m.DialogResult = DialogResult.Yes);
+        TestEnv.Answer(DialogResult.Yes);
         TestEnv.Call(form, handler, form, EventArgs.Empty);
     }
 
@@ -68,7 +59,7 @@ public class ManagementTests
         Tick(grid, row.Index, 6, false);
         Confirm(form, "dbsave_Click");
 
-        Assert.Equal("0", Db("SELECT del_flg FROM M_NYUKIN_HOUHOU WHERE name = '売上金'"));
+        Assert.Equal("0", TestEnv.Db("SELECT del_flg FROM M_NYUKIN_HOUHOU WHERE name = '売上金'"));
         grid = Grid(Open(new nyukin_master_kanri(), "nyukin_master_kanri_Load"));
         Assert.Equal("売上金", grid.Rows[grid.RowCount - 1].Cells[3].Value);
         Assert.Equal(false, grid.Rows[grid.RowCount - 1].Cells[6].Value);
@@ -123,10 +114,10 @@ public class ManagementTests
     public void WeatherIsDeletedWithTheDeleteButton()
     {
         TestEnv.NewDb();
-        Db("INSERT INTO M_WEATHER VALUES (1, 1, '晴れ'), (2, 2, '雨')");
+        TestEnv.Db("INSERT INTO M_WEATHER VALUES (1, 1, '晴れ'), (2, 2, '雨')");
         var form = Open(new weather_master_mente(), "Form2_Load");
         Grid(form).CurrentCell = Grid(form).Rows[1].Cells[2];
-        TestEnv.WhenShown<Form>(m => m.DialogResult = DialogResult.Yes);
+        TestEnv.Answer(DialogResult.Yes);
         TestEnv.Call(TestEnv.Get<Button>(form, "line_delite"), "OnClick", EventArgs.Empty);
         Confirm(form, "dbsave_Click");
 
@@ -157,7 +148,7 @@ public class ManagementTests
         Tick(grid, 0, 5, true);
         Confirm(form, "dbsave_Click");
 
-        Assert.Equal("1", Db("SELECT zei_flg FROM M_KAMOKU WHERE name = '売上高'"));
+        Assert.Equal("1", TestEnv.Db("SELECT zei_flg FROM M_KAMOKU WHERE name = '売上高'"));
         Assert.Equal(true, Grid(Open(new kamoku_master(), "kamoku_master_Load")).Rows[0].Cells[5].Value);
     }
 
@@ -165,12 +156,12 @@ public class ManagementTests
     public void AccountLinkIsSavedAndShownAgain()
     {
         TestEnv.NewDb();
-        Db("INSERT INTO M_KAMOKU VALUES (7, '0001', '0001', '雑収入', '4100', '0', '', '0')");
+        TestEnv.Db("INSERT INTO M_KAMOKU VALUES (7, '0001', '0001', '雑収入', '4100', '0', '', '0')");
         var form = Open(new kamoku_cross(), "kamoku_cross_Load");
         Grid(form).Rows[0].Cells[5].Value = 7L;
         Confirm(form, "dbsave_Click");
 
-        Assert.Equal(7L, Db("SELECT kamoku_id FROM M_KAMOKU_CROSS WHERE koumoku_kbn = '1' AND id = 1"));
+        Assert.Equal(7L, TestEnv.Db("SELECT kamoku_id FROM M_KAMOKU_CROSS WHERE koumoku_kbn = '1' AND id = 1"));
         Assert.Equal(7L, Grid(Open(new kamoku_cross(), "kamoku_cross_Load")).Rows[0].Cells[5].Value);
     }
 
@@ -178,7 +169,7 @@ public class ManagementTests
     public void IncomeCorrectionIsSavedAndShownAgain()
     {
         TestEnv.NewDb();
-        Db("INSERT INTO TRN_NYUKIN_INFO VALUES (1, '0001', '0001', '20240105', 1, '1', 1000, '', '20240105100000', '1', '0')");
+        TestEnv.Db("INSERT INTO TRN_NYUKIN_INFO VALUES (1, '0001', '0001', '20240105', 1, '1', 1000, '', '20240105100000', '1', '0')");
         var form = Open(new nyukin_syusei("20240105"), "nyukin_syusei_Load");
         Grid(form).Rows[0].Cells[4].Value = 1500;
         Confirm(form, "update_Click");
@@ -210,7 +201,7 @@ public class ManagementTests
     public void IncomeListExportWritesTheListedRows()
     {
         TestEnv.NewDb();
-        Db("INSERT INTO TRN_NYUKIN_INFO VALUES (1, '0001', '0001', '20240105', 1, '1', 1000, '両替', '20240105100000', '1', '1'),"
+        TestEnv.Db("INSERT INTO TRN_NYUKIN_INFO VALUES (1, '0001', '0001', '20240105', 1, '1', 1000, '両替', '20240105100000', '1', '1'),"
             + " (2, '0001', '0001', '20240105', 2, '1', 500, '', '20240105113000', '1', '0')");
         string file = AppDomain.CurrentDomain.BaseDirectory + "Excel/入金明細.xls";
         System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));

@@ -11,61 +11,15 @@ using Xunit;
 /// </summary>
 public class SlipTests
 {
-    static object Db(string sql)
-    {
-        using (var cn = new SQLiteConnection("Data Source=" + ConfigurationManager.AppSettings["DBFILE"]))
-        {
-            cn.Open();
-            return new SQLiteCommand(sql, cn).ExecuteScalar();
-        }
-    }
-
     /// <summary>Shows the register on a fresh database whose shop was opened today (weather 晴れ), with a 500 yen コーヒー.</summary>
     static Form1 OpenShop()
     {
         TestEnv.NewDb();
-        Db("UPDATE M_BASE_SHOP_INFO SET kaiten_flg = '1', kaiten_num = '1', kaiten_day = '" + DateTime.Now.ToString("yyyyMMdd") + "', weather = '晴れ';" +
+        TestEnv.Db("UPDATE M_BASE_SHOP_INFO SET kaiten_flg = '1', kaiten_num = '1', kaiten_day = '" + DateTime.Now.ToString("yyyyMMdd") + "', weather = '晴れ';" +
             "INSERT INTO M_MENU_ITEM VALUES (2, '0001', '0001', 1, 'コーヒー', '500', '0');");
         var form = new Form1();
         form.Show();
         return form;
-    }
-
-    /// <summary>Types digits on the next keypad and registers them; null cancels it.</summary>
-    static void Keypad(string digits)
-    {
-        TestEnv.WhenShown<numberInput_sub>(n =>
-        {
-            if (digits == null)
-            {
-                TestEnv.Call(n, "cancel_btn_Click", n, EventArgs.Empty);
-                return;
-            }
-            foreach (char c in digits)
-            {
-                TestEnv.Call(n, "num" + c + "_Click", n, EventArgs.Empty);
-            }
-            TestEnv.Call(n, "enter_btn_Click", n, EventArgs.Empty);
-        });
-    }
-
-    /// <summary>Answers the next modal box (a confirmation) with Yes; the register itself is shown too.</summary>
-    static void AnswerYes()
-    {
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            foreach (Form f in Application.OpenForms)
-            {
-                if (f.Modal)
-                {
-                    timer.Dispose();
-                    f.DialogResult = DialogResult.Yes;
-                    return;
-                }
-            }
-        };
-        timer.Start();
     }
 
     static void AddCoffee(Form1 form)
@@ -81,7 +35,7 @@ public class SlipTests
         {
             Assert.Equal("晴れ", TestEnv.Get<Label>(form, "kaiten_weather_info").Text);
             TestEnv.Call(form, "kaiten_enter_btn_Click", form, EventArgs.Empty);
-            Assert.Equal("晴れ", Db("SELECT weather FROM M_BASE_SHOP_INFO"));
+            Assert.Equal("晴れ", TestEnv.Db("SELECT weather FROM M_BASE_SHOP_INFO"));
         }
     }
 
@@ -95,11 +49,11 @@ public class SlipTests
             var list = TestEnv.Get<ListView>(form, "shiharai_ListView1");
             list.Items[0].Selected = true;
             TestEnv.Call(form, "shiharai_ListView1_SelectedIndexChanged", list, EventArgs.Empty);
-            Keypad("300");
+            TestEnv.Keypad("300");
             TestEnv.Call(form, "shiharai_kingaku_MouseClick", null, null);
             TestEnv.Get<TextBox>(form, "shiharai_aitesaki").Text = "その他";
             TestEnv.Get<Label>(form, "shiharai_aitesaki_id").Text = "1";
-            AnswerYes();
+            TestEnv.Answer(DialogResult.Yes);
             TestEnv.Call(form, "shiharai_new_Click", form, EventArgs.Empty);
 
             Assert.Equal(2, list.Items.Count);
@@ -114,9 +68,9 @@ public class SlipTests
         using (var form = OpenShop())
         {
             AddCoffee(form);
-            Keypad("100");
+            TestEnv.Keypad("100");
             TestEnv.Call(form, "kaikei_nebiki_MouseClick", null, null);
-            Keypad(null);
+            TestEnv.Keypad(null);
             TestEnv.Call(form, "kaikei_nebiki_MouseClick", null, null);
 
             Assert.Equal("100", TestEnv.Get<TextBox>(form, "kaikei_nebiki").Text);
@@ -132,7 +86,7 @@ public class SlipTests
         {
             AddCoffee(form);
             var grid = TestEnv.Get<DataGridView>(form, "ksikei_dataGridView1");
-            Keypad("50");
+            TestEnv.Keypad("50");
             TestEnv.WhenShown<itemOrder>(d =>
             {
                 TestEnv.Call(d, "item_nebikitan1_MouseClick", TestEnv.Get<TextBox>(d, "item_nebikitan1"), null);

@@ -74,6 +74,30 @@ static class TestEnv
         }
     }
 
+    /// <summary>Types digits on the next keypad and registers them; null cancels it.</summary>
+    public static void Keypad(string digits)
+    {
+        WhenShown<cyrenix.numberInput_sub>(n =>
+        {
+            if (digits == null)
+            {
+                Call(n, "cancel_btn_Click", n, EventArgs.Empty);
+                return;
+            }
+            foreach (char c in digits)
+            {
+                Call(n, "num" + c + "_Click", n, EventArgs.Empty);
+            }
+            Call(n, "enter_btn_Click", n, EventArgs.Empty);
+        });
+    }
+
+    /// <summary>Answers the next message box with the given result.</summary>
+    public static void Answer(DialogResult result)
+    {
+        WhenShown<Form>(box => box.DialogResult = result, "MessageBoxForm");
+    }
+
     /// <summary>
     /// Runs act on the next visible form of type T, from the message loop of the dialog that shows
     /// it (ShowDialog), so a test can fill in and close a dialog that a handler opens. A type name
