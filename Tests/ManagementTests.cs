@@ -34,6 +34,15 @@ public class ManagementTests
         grid.EndEdit();
     }
 
+    /// <summary>Picks an item of a combo cell's list through the grid's editing, as a user does.</summary>
+    static void Pick(DataGridView grid, int row, int col, int item)
+    {
+        grid.CurrentCell = grid.Rows[row].Cells[col];
+        grid.BeginEdit(false);
+        ((ComboBox)grid.EditingControl).SelectedIndex = item;
+        grid.EndEdit();
+    }
+
     static DataGridView Grid(Form form)
     {
         return TestEnv.Get<DataGridView>(form, "dataGridView1");
@@ -152,29 +161,42 @@ public class ManagementTests
         Assert.Equal(true, Grid(Open(new kamoku_master(), "kamoku_master_Load")).Rows[0].Cells[5].Value);
     }
 
+    // Accounts picked from the 科目 list are saved as their M_KAMOKU ids and shown by name again.
     [Fact]
-    public void AccountLinkIsSavedAndShownAgain()
+    public void AccountLinksPickedFromTheListAreSavedAsIdsAndShownByName()
     {
         TestEnv.NewDb();
-        TestEnv.Db("INSERT INTO M_KAMOKU VALUES (7, '0001', '0001', '雑収入', '4100', '0', '', '0')");
+        TestEnv.Db("INSERT INTO M_KAMOKU VALUES (7, '0001', '0001', '雑収入', '4100', '0', '', '0'), (8, '0001', '0001', '売上高', '4000', '0', '', '0')");
         var form = Open(new kamoku_cross(), "kamoku_cross_Load");
-        Grid(form).Rows[0].Cells[5].Value = 7L;
+        Pick(Grid(form), 0, 5, 1);
+        Pick(Grid(form), 1, 5, 0);
         Confirm(form, "dbsave_Click");
 
-        Assert.Equal(7L, TestEnv.Db("SELECT kamoku_id FROM M_KAMOKU_CROSS WHERE koumoku_kbn = '1' AND id = 1"));
-        Assert.Equal(7L, Grid(Open(new kamoku_cross(), "kamoku_cross_Load")).Rows[0].Cells[5].Value);
+        Assert.Equal("8,7,", TestEnv.Db("SELECT group_concat(ifnull(kamoku_id, ''), ',') FROM (SELECT kamoku_id FROM M_KAMOKU_CROSS ORDER BY koumoku_kbn)"));
+        var grid = Grid(Open(new kamoku_cross(), "kamoku_cross_Load"));
+        grid.CurrentCell = grid[5, 0];
+        grid.BeginEdit(false);
+        Assert.True(grid.EndEdit()); // an edit left without a pick keeps the account
+        Assert.Equal(new object[] { "売上高", "雑収入", "" }, new[] { grid[5, 0].FormattedValue, grid[5, 1].FormattedValue, grid[5, 2].FormattedValue });
     }
 
+    // In 入金修正 the kinds show as names; a row's kind picked from the list and its amount are
+    // saved, and the row is listed again under the new kind.
     [Fact]
-    public void IncomeCorrectionIsSavedAndShownAgain()
+    public void IncomeCorrectionSavesThePickedKindAndAmount()
     {
         TestEnv.NewDb();
-        TestEnv.Db("INSERT INTO TRN_NYUKIN_INFO VALUES (1, '0001', '0001', '20240105', 1, '1', 1000, '', '20240105100000', '1', '0')");
+        TestEnv.Db("INSERT INTO M_NYUKIN_HOUHOU VALUES (2, '0001', '0001', '両替金', '', '0', '0');"
+            + "INSERT INTO TRN_NYUKIN_INFO VALUES (1, '0001', '0001', '20240105', 1, '1', 1000, '', '20240105100000', '1', '0')");
         var form = Open(new nyukin_syusei("20240105"), "nyukin_syusei_Load");
+        Assert.Equal("釣銭", Grid(form)[3, 0].FormattedValue);
+        Pick(Grid(form), 0, 3, 1);
         Grid(form).Rows[0].Cells[4].Value = 1500;
         Confirm(form, "update_Click");
 
-        Assert.Equal(1500m, Grid(Open(new nyukin_syusei("20240105"), "nyukin_syusei_Load")).Rows[0].Cells[4].Value);
+        Assert.Equal("2", TestEnv.Db("SELECT nyukin_naiyou FROM TRN_NYUKIN_INFO WHERE id = 1"));
+        var grid = Grid(Open(new nyukin_syusei("20240105"), "nyukin_syusei_Load"));
+        Assert.Equal(new object[] { "両替金", 1500m }, new[] { grid[3, 0].FormattedValue, grid[4, 0].Value });
     }
 
     [Fact]

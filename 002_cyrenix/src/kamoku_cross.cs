@@ -129,6 +129,7 @@ namespace cyrenix
             this.dataGridView1.Columns.Insert(dataGridView1.Columns["kamoku_id"].Index, tableColumn);
             dataGridView1.Columns.Remove("kamoku_id");
             tableColumn.Name = "科目";
+            CM_util.comboIdColumn(dataGridView1);
         }
 
         //グリッドビューにデータベースから取ってきた項目を挿入する

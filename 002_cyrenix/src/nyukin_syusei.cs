@@ -147,6 +147,7 @@ namespace cyrenix
 	    dataGridView1.Columns.Insert(dataGridView1.Columns["houhou"].Index, cmbCol);
 	    dataGridView1.Columns.Remove("houhou");
 	    cmbCol.Name = "集金方法";
+	    CM_util.comboIdColumn(dataGridView1);
 	    dataGridView1.Rows.Clear();
 	}
 
