@@ -1,6 +1,7 @@
 using System;
 using System.Configuration;
 using System.Data.SQLite;
+using System.Text;
 using System.Windows.Forms;
 using cyrenix;
 using Xunit;
@@ -98,6 +99,24 @@ public class SlipTests
 
             Assert.Equal("100", grid["discount", 0].Value.ToString());
             Assert.Equal("900", grid["total", 0].Value.ToString());
+        }
+    }
+
+    // After "+" on a row the customer display shows the purchase line and the new bill total only.
+    [Fact]
+    public void DisplayShowsTheNewTotalAfterPlus()
+    {
+        using (var disp = new PtyPair())
+        using (var form = OpenShop())
+        {
+            TestEnv.SetAppSetting("DISPPORT", disp.Port);
+            AddCoffee(form);
+            var grid = TestEnv.Get<DataGridView>(form, "ksikei_dataGridView1");
+            grid.CurrentCell = grid["count_up", 0];
+            TestEnv.Call(form, "ksikei_dataGridView1_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["count_up"].Index, 0));
+
+            string line = "\fｺｳﾆｭｳ" + "500 x 1".PadLeft(15) + "ｾｲｷｭｳｹｲ";
+            Assert.EndsWith(line + "500".PadLeft(13) + line + "1000".PadLeft(13), Encoding.GetEncoding("shift_jis").GetString(disp.Read(88)));
         }
     }
 

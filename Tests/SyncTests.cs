@@ -39,8 +39,9 @@ public class SyncTests : IDisposable
             try { new TcpClient("127.0.0.1", port).Close(); break; }
             catch (SocketException) when (i < 100) { Thread.Sleep(100); }
         }
+        // PATH without its trailing "/", which the sync adds.
         File.WriteAllText(Base + "setting.ini", "[SERVER]\r\nENABLE=1\r\nCLIENT=T01\r\nPATH=http://127.0.0.1:" + port
-            + "/ireji/\r\n[APP]\r\nDISPLAYVERSION=1.0.0\r\n");
+            + "/ireji\r\n[APP]\r\nDISPLAYVERSION=1.0.0\r\n");
         Environment.CurrentDirectory = Base; // server.cer
     }
 
@@ -62,7 +63,7 @@ public class SyncTests : IDisposable
 
         Assert.Equal("C100|S200|8", Query(db, "select company_code||'|'||shop_code||'|'||tax_rate from M_BASE_SHOP_INFO"));
         Assert.Equal("C100|S200|ドリンク", Query(db, "select company_code||'|'||shop_code||'|'||name from M_MENU"));
-        Assert.Equal("5|コーヒー|450", Query(db, "select menu_id||'|'||name||'|'||kingaku from M_MENU_ITEM"));
+        Assert.Equal("5|ケーキ10%引|450", Query(db, "select menu_id||'|'||name||'|'||kingaku from M_MENU_ITEM"));
     }
 
     // The register's start (Form1_Load with ENABLE=1 in the setting.ini beside the program) downloads the
@@ -78,7 +79,7 @@ public class SyncTests : IDisposable
             TestEnv.Call(form, "kaikei_init");
             Assert.Equal("S200", TestEnv.Get<string>(form, "shop_code"));
             Assert.Equal("ドリンク", TestEnv.Get<Button>(form, "menubtn1").Text);
-            Assert.Equal("コーヒー", TestEnv.Get<Button>(form, "itembtn01").Text);
+            Assert.Equal("ケーキ10%引", TestEnv.Get<Button>(form, "itembtn01").Text);
         }
     }
 
@@ -91,7 +92,7 @@ public class SyncTests : IDisposable
             + "<data><row><cell>5</cell><cell/><cell/><cell>ドリンク</cell><cell>0</cell></row></data></table>"
             + "<table name=\"M_MENU_ITEM\"><columns><column name=\"id\"/><column name=\"company_code\"/><column name=\"shop_code\"/>"
             + "<column name=\"menu_id\"/><column name=\"name\"/><column name=\"kingaku\"/><column name=\"del_flg\"/></columns>"
-            + "<data><row><cell>7</cell><cell/><cell/><cell>5</cell><cell>コーヒー</cell><cell>450</cell><cell>0</cell></row></data></table>"
+            + "<data><row><cell>7</cell><cell/><cell/><cell>5</cell><cell>ケーキ10%引</cell><cell>450</cell><cell>0</cell></row></data></table>"
             + "</root>");
     }
 
@@ -136,6 +137,8 @@ public class SyncTests : IDisposable
             "class S { static void Main(string[] a) { System.IO.File.WriteAllLines(a[0] + \".run\", "
             + "System.IO.Directory.GetFiles(System.AppDomain.CurrentDomain.BaseDirectory)); } }").Errors);
 
+        // UpdateForm puts no "/" after PATH.
+        File.WriteAllText(Base + "setting.ini", File.ReadAllText(Base + "setting.ini").Replace("/ireji", "/ireji/"));
         // As from the management tab: the register's window opens the update dialog. Its question (a message box
         // from the worker thread) is answered Yes; if the update gets stuck, its windows are closed after 30 s.
         var register = new Form();

@@ -570,7 +570,7 @@ namespace cyrenix {
 
 			} else if(selectedTabPage == "7") {		//使い方動画をｸﾘｯｸ
 
-				System.Diagnostics.Process.Start("http://hp.example/reji_sub/manual_reji01.html");
+				System.Diagnostics.Process.Start("explorer.exe", "http://hp.example/reji_sub/manual_reji01.html");
 
 				tabControl1.SelectedIndex = int.Parse(before_tab_page);
 				return;

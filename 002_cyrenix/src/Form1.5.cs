@@ -385,10 +385,8 @@ namespace cyrenix
                 kaikei_waribiki_tax.Text = String.Format("{0:#,0}", wari_tax);
 
                 kaikei_seikyu_tax.Text = String.Format("{0:#,0}", seikyu_tax);
-                // The bill total is added after the purchase line already held in disp, and the
-                // two are sent together to the customer display.
-                disp = disp + "ｾｲｷｭｳｹｲ" + seikyugaku.ToString().PadLeft(13);
-                util.DispSet(disp);
+                // The bill total is sent after the purchase line held in disp, which stays as it is.
+                util.DispSet(disp + "ｾｲｷｭｳｹｲ" + seikyugaku.ToString().PadLeft(13));
             }
         }
 

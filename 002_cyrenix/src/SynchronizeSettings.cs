@@ -552,7 +552,7 @@ namespace cyrenix
 
                         // A one-hour timeout, because the whole day's data file is sent in one
                         // request.
-                        SSLHelper s = new SSLHelper(this.serverAddr + "client_synchronize.act", 3600000);
+                        SSLHelper s = new SSLHelper(serverAddr, 3600000);
                         s.addField("actiontype", "Upload");
                         s.addField("company_code", company_code);
                         s.addField("shop_code", shop_code);
@@ -740,7 +740,7 @@ namespace cyrenix
                 updateProgress_crossThread("マスタデータをアップロードしています。", 90);
 
                 SSLHelper s = new SSLHelper(
-                    serverAddr + "client_synchronize.act", 3600000);
+                    serverPath, 3600000);
 
                 s.addField("actiontype", "FirstUpload");
                 // On this path the client code is sent under the client_id field.

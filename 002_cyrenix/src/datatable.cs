@@ -69,7 +69,7 @@ namespace cyrenix{
                             colArray[jloop] = "''";
                         }else{
                             colArray[jloop] = "'"
-                                + ro.cell[jloop].value.Replace("'", "''").Replace("%","%%")
+                                + ro.cell[jloop].value.Replace("'", "''")
                                 +"'";
                         }
                     }

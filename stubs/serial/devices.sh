@@ -3,9 +3,11 @@
 # For the ports that setting.ini beside cyrenix.exe names in [COMPORT] (DISP: customer display,
 # DRAWER: cash drawer), the register opens the named path and the device's end is <path>.dev;
 # what reaches a device is appended to <path>.out. An empty entry means no device.
-# libptymodem.so in LD_PRELOAD lets Mono's SerialPort open a pty.
+# libptymodem.so in LD_PRELOAD lets Mono's SerialPort open a pty; stubs/windows on PATH stands in
+# for the Windows programs it starts (explorer.exe for the manual page).
 # Usage: stubs/serial/devices.sh [register directory, default 002_cyrenix/bin/Debug/net48]
 set -eu
+PATH="$(cd "$(dirname "$0")/../windows" && pwd):$PATH"
 dir=$(cd "${1:-$(dirname "$0")/../../002_cyrenix/bin/Debug/net48}" && pwd)
 cd "$dir"
 ini() {
