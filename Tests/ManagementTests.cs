@@ -119,6 +119,20 @@ public class ManagementTests
         Assert.Equal("晴れ", Grid(Open(new weather_master_mente(), "Form2_Load")).Rows[1].Cells[2].Value);
     }
 
+    // A stored weather without a name is listed with the rows after it, so a save keeps them all.
+    [Fact]
+    public void WeatherAfterOneWithoutANameIsListedAndKeptBySaving()
+    {
+        TestEnv.NewDb();
+        TestEnv.Db("INSERT INTO M_WEATHER VALUES (1, 1, NULL), (2, 2, '雨')");
+        Confirm(Open(new weather_master_mente(), "Form2_Load"), "dbsave_Click");
+
+        Assert.Equal(2L, TestEnv.Db("SELECT count(*) FROM M_WEATHER"));
+        var grid = Grid(Open(new weather_master_mente(), "Form2_Load"));
+        Assert.Equal(3, grid.RowCount);
+        Assert.Equal("雨", grid.Rows[2].Cells[2].Value);
+    }
+
     [Fact]
     public void WeatherIsDeletedWithTheDeleteButton()
     {

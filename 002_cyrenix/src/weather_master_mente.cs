@@ -224,8 +224,8 @@ namespace cyrenix
                         {
                             this.dataGridView1.Rows.Add();
                             this.dataGridView1.Rows[i].Cells[0].Value = dr.GetInt32(0).ToString();
-                            this.dataGridView1.Rows[i].Cells[1].Value = dr.GetInt32(1).ToString();
-                            this.dataGridView1.Rows[i].Cells[2].Value = dr.GetString(2);
+                            this.dataGridView1.Rows[i].Cells[1].Value = Convert.ToString(dr.GetValue(1));
+                            this.dataGridView1.Rows[i].Cells[2].Value = Convert.ToString(dr.GetValue(2));
                             i++;
                         }
                         dr.Close();
