@@ -233,6 +233,32 @@ public class ManagementTests
         }
     }
 
+    /// <summary>Clicks Excel出力 on the income list, answers its message boxes and returns the last one's text.</summary>
+    static string ExportIncomeList(nyumeisai form)
+    {
+        string said = null;
+        var answer = new Timer { Interval = 50 };
+        answer.Tick += (s, e) => { foreach (Form f in Application.OpenForms) { said = TestEnv.Get<string>(f, "msgbox_text"); f.DialogResult = DialogResult.Yes; break; } };
+        answer.Start();
+        TestEnv.Call(form, "Excel_file_edit_Click", form, EventArgs.Empty);
+        answer.Dispose();
+        return said;
+    }
+
+    // A deposit whose kind is gone from 入金内容 is listed without a kind, and the export keeps its
+    // amount and the rest in their own columns.
+    [Fact]
+    public void IncomeListShowsAndExportsADepositWhoseKindIsGone()
+    {
+        TestEnv.NewDb();
+        TestEnv.Db("INSERT INTO TRN_NYUKIN_INFO VALUES (1, '0001', '0001', '20240105', 1, '9', 300, '旧種別', '20240105100000', '1', '0')");
+        string file = AppDomain.CurrentDomain.BaseDirectory + "Excel/入金明細.xls";
+        System.IO.Directory.CreateDirectory(System.IO.Path.GetDirectoryName(file));
+        Assert.Equal("Excel出力が完了しました。", ExportIncomeList(Open(new nyumeisai("20240105"), "nyumeisai_Load")));
+
+        Assert.Equal("2024010500000001\t2024年01月05日\t\t300\t旧種別\t2024年01月05日10時00分00秒\t1", System.IO.File.ReadAllLines(file)[1]);
+    }
+
     [Fact]
     public void IncomeListExportWritesTheListedRows()
     {

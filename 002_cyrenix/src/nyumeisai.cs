@@ -236,8 +236,9 @@ namespace cyrenix
 
                             // Cell indexes follow the designer's column order: slip number, date,
                             // method, amount, memo, time, id. Reader index 5 is the method name
-                            // taken from M_NYUKIN_HOUHOU through the join.
-                            dataGridView1.Rows[i].Cells[2].Value = dReader.GetString(5);
+                            // taken from M_NYUKIN_HOUHOU through the join; GetValue leaves the cell
+                            // empty for a method that the outer join does not find.
+                            dataGridView1.Rows[i].Cells[2].Value = dReader.GetValue(5);
 
 
                             // GetValue keeps the stored type of kingaku, so the amount reaches
@@ -467,8 +468,9 @@ namespace cyrenix
                             // Each cell's Range is released as soon as it is written. Holding one
                             // COM reference per cell can keep the Excel process alive after Quit.
                             ReleaseComObject(excelRange);
-                            col++;
                         }
+                        // An empty cell is skipped but still takes its column.
+                        col++;
                     }
                     row++;
                 }
