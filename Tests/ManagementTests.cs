@@ -259,6 +259,23 @@ public class ManagementTests
         Assert.Equal("2024010500000001\t2024年01月05日\t\t300\t旧種別\t2024年01月05日10時00分00秒\t1", System.IO.File.ReadAllLines(file)[1]);
     }
 
+    // Without the Excel folder the export cannot be saved, and the screen says it failed.
+    [Fact]
+    public void IncomeListExportWithoutTheExcelFolderSaysItFailed()
+    {
+        TestEnv.NewDb();
+        string dir = AppDomain.CurrentDomain.BaseDirectory + "Excel";
+        if (System.IO.Directory.Exists(dir)) System.IO.Directory.Delete(dir, true);
+        try
+        {
+            Assert.Equal("Excel出力が失敗しました。", ExportIncomeList(Open(new nyumeisai("20240105"), "nyumeisai_Load")));
+        }
+        finally
+        {
+            System.IO.Directory.CreateDirectory(dir);
+        }
+    }
+
     [Fact]
     public void IncomeListExportWritesTheListedRows()
     {

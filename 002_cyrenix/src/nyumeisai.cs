@@ -501,8 +501,9 @@ namespace cyrenix
                 ReleaseComObject(excelSheets);
                 if (excelBook != null)
                 {
-                    // Close with SaveChanges true saves to filePath a second time.
-                    excelBook.Close(true, filePath, false);//引数は必要設定
+                    // Closed without saving: SaveAs has saved a filled book, and a book left
+                    // half filled by a failure must not be written over filePath.
+                    excelBook.Close(false, filePath, false);//引数は必要設定
                 }
                 ReleaseComObject(excelBook);
                 ReleaseComObject(excelBooks);
