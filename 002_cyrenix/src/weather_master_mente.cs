@@ -163,6 +163,8 @@ namespace cyrenix
                     Console.Write(ex.ToString());
                     cmd = new SQLiteCommand("rollback", cn); ;
                     cmd.ExecuteNonQuery();
+                    MessageBox.Show("マスターデータの更新に失敗しました", "データ更新",
+                           MessageBoxButtons.OK);
                 }
                 finally
                 {
