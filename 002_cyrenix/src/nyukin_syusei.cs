@@ -269,8 +269,7 @@ namespace cyrenix
 		try
 		{
 		    {
-			// Deletes by id alone; the grid is not reloaded, so the deleted row stays visible
-			// until the screen is reopened.
+			// Deletes by id alone; once committed, the row is removed from the grid below.
 			String      sql = "delete FROM TRN_NYUKIN_INFO WHERE id = @id; ";
 			command = new SQLiteCommand(sql, conn);
 			command.Parameters.AddWithValue("@id", edit_id);
@@ -295,6 +294,9 @@ namespace cyrenix
 		    conn.Close();
 		}
             }
+	    // 削除した行を画面から除き、残った選択行を削除対象にする
+	    dataGridView1.Rows.RemoveAt(dataGridView1.CurrentCellAddress.Y);
+	    dataGridView1_SelectionChanged(dataGridView1, EventArgs.Empty);
 	}
 
 	private void dataGridView1_SelectionChanged(object sender, EventArgs e)
