@@ -413,6 +413,7 @@ namespace cyrenix
                 {
                     excelRange = (Excel.Range)excelSheet.Cells[1, i + 1];
                     excelRange.Value2 = headerStr[i];
+                    ReleaseComObject(excelRange);
                 }
 
                 int row = ROW_OFFSET;
