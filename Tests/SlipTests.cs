@@ -128,4 +128,35 @@ public class SlipTests
         TestEnv.Call(dialog, "button1_Click", dialog, EventArgs.Empty);
         Assert.Equal(100m, dialog.getWarigakukei());
     }
+
+    // In the older payment dialog, raising the regular payment to the bill hides the extra
+    // payment entered before; only the regular payment is saved.
+    [Fact]
+    public void HiddenExtraPaymentIsNotSaved()
+    {
+        TestEnv.NewDb();
+        TestEnv.Db("INSERT INTO M_SEISAN_HOUHOU VALUES (2, '0001', '0001', '商品券', '', '0', '1', '0', '0');");
+        using (var pay = new kaikei_sub(1000, 1000, 0, 0, 1, DateTime.Now.ToString("yyyyMMdd")))
+        {
+            pay.Show();
+            var regular = TestEnv.Get<ListBox>(pay, "seisan1_listbox");
+            var extra = TestEnv.Get<ListBox>(pay, "seisan2_listbox");
+            regular.SelectedIndex = 0;
+            TestEnv.Keypad("600");
+            TestEnv.Call(pay, "seisan_kingaku_MouseClick", null, null);
+            TestEnv.Call(pay, "seisan_new_Click", pay, EventArgs.Empty);
+            extra.SelectedIndex = 0;
+            TestEnv.Keypad("400");
+            TestEnv.Call(pay, "seisan2_kingaku_MouseClick", null, null);
+            TestEnv.Call(pay, "seisan2_new_Click", pay, EventArgs.Empty);
+            regular.SelectedIndex = 0;
+            TestEnv.Keypad("1000");
+            TestEnv.Call(pay, "seisan_kingaku_MouseClick", null, null);
+            TestEnv.Call(pay, "seisan_upd_Click", pay, EventArgs.Empty);
+            TestEnv.Answer(DialogResult.Yes);
+            TestEnv.Call(pay, "kanryou_btn_Click", pay, EventArgs.Empty);
+
+            Assert.Equal("1000", TestEnv.Db("SELECT group_concat(kingaku) FROM TRN_SEISAN_INFO"));
+        }
+    }
 }

@@ -925,7 +925,9 @@ namespace cyrenix
 
                         result1 = command.ExecuteNonQuery();
                     }
-                    maxnum = seisan2data.Length;
+                    // Extra payments are hidden once the regular payments alone cover the total
+                    // (seisanCalculation), and then they are not written either.
+                    maxnum = seisan1data.Where(s => s.num != 0).Sum(s => s.kingaku) >= goukei_ ? 0 : seisan2data.Length;
                     // 精算2データ書き込み
                     for (int i = 0; i < maxnum; i++)
                     {
