@@ -159,4 +159,39 @@ public class SlipTests
             Assert.Equal("1000", TestEnv.Db("SELECT group_concat(kingaku) FROM TRN_SEISAN_INFO"));
         }
     }
+
+    // In the payment dialog the list can be cleared any number of times, and a sale whose save
+    // failed is stored with its cash once when completed again: 1,000 yen in, 500 yen change.
+    [Fact]
+    public void PaymentListClearedOftenAndSaleCompletedAgainAfterAFailedSave()
+    {
+        using (var form = OpenShop())
+        {
+            AddCoffee(form);
+            TestEnv.Db("CREATE TRIGGER full BEFORE INSERT ON TRN_SEISAN_INFO BEGIN SELECT RAISE(ABORT, 'disk full'); END;");
+            Exception failed = null;
+            TestEnv.WhenShown<kaikei_sub2>(pay =>
+            {
+                Action<string> press = h => TestEnv.Call(pay, h, pay, EventArgs.Empty);
+                for (int i = 0; i < 40; i++)
+                {
+                    press("num1_Click");
+                    press("add_list_Click");
+                    press("seisan_del_Click");
+                }
+                foreach (string h in new[] { "num1_Click", "num0_Click", "button1_Click", "add_list_Click" })
+                {
+                    press(h);
+                }
+                failed = Record.Exception(() => press("kanryou_btn_Click"));
+                TestEnv.Db("DROP TRIGGER full;");
+                press("kanryou_btn_Click");
+            });
+            TestEnv.WhenShown<org_msg>(msg => msg.Close());
+            TestEnv.Call(form, "kaikei_kaikei_btn_Click", form, EventArgs.Empty);
+
+            Assert.Contains("disk full", failed.Message);
+            Assert.Equal("500", TestEnv.Db("SELECT utigenkin FROM TRN_URIAGE_INFO"));
+        }
+    }
 }

@@ -437,12 +437,13 @@ namespace cyrenix
         }
 
         /// <summary>
-        /// This empties every slot. The list and the totals are then recalculated from the cleared
-        /// data.
+        /// This empties every slot, and the next payment goes to slot 1 again. The list and the
+        /// totals are then recalculated from the cleared data.
         /// </summary>
         private void seisan_del_Click(object sender, EventArgs e)
         {
             this.listView1.Items.Clear();
+            select_num1 = 0;
             for (int i = 0; i < seisan1data.Length; i++)
             {
                 seisan1data[i].num = 0;
@@ -745,6 +746,10 @@ namespace cyrenix
                 cmd.ExecuteNonQuery();
                 try
                 {
+                    // Summed again from zero on every attempt, so a save that was rolled back is not
+                    // counted twice.
+                    this.utigenkin_ = 0;
+                    this.utita_ = 0;
                     int maxNum = seisan1data.Length;
                     for (int i = 0; i < maxNum; i++)
                     {
