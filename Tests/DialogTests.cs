@@ -42,6 +42,23 @@ public class DialogTests
         Assert.Equal("2,400", TestEnv.Get<TextBox>(order, "teika_kei").Text);
     }
 
+    // A quantity typed on the keyboard stays when a discount is set, and the discount is worked
+    // out for it: 3 x 10% of 800.
+    [Fact]
+    public void ItemOrderTypedQuantityIsKeptWhenADiscountIsSet()
+    {
+        var order = new itemOrder("味噌ラーメン", 800, 1, 0, 0);
+        TestEnv.Call(order, "itemOrder_Load", null, EventArgs.Empty);
+        TestEnv.Call(order, "itemOrder_KeyPress", order, new KeyPressEventArgs('3'));
+        TestEnv.WhenShown<numberInput_sub>(pad => Press(pad, "num1_Click", "num0_Click", "enter_btn_Click"));
+
+        TestEnv.Call(order, "item_waribiki1_MouseClick", TestEnv.Get<TextBox>(order, "item_waribiki1"), null);
+        TestEnv.Call(order, "button3_Click", null, EventArgs.Empty);
+
+        Assert.Equal("3", order.getItemNum());
+        Assert.Equal(240m, order.getWarigakukei());
+    }
+
     [Fact]
     public void TooManyDigitsAreRefusedAndCancelKeepsTheStartingValue()
     {

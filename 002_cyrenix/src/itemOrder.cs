@@ -787,6 +787,8 @@ namespace cyrenix
             ow_flg = 0;
 
             cnt.Text = col.ToString();
+            // cnt_ follows the typed quantity, so the discounts and setItemState use it.
+            cnt_ = col;
             cnt.Focus();
         }
 
@@ -857,6 +859,7 @@ namespace cyrenix
         private void button11_Click_1(object sender, EventArgs e)
         {
             cnt.Text = "0";
+            cnt_ = 0;
         }
 
         private void itemOrder_KeyDown(object sender, KeyEventArgs e)
@@ -872,6 +875,7 @@ namespace cyrenix
                 {
                     cnt.Text = "0";
                 }
+                cnt_ = decimal.Parse(cnt.Text);
 
                 cnt.Focus();
             }
