@@ -776,11 +776,11 @@ namespace cyrenix
             }
             else
             {
-                col = long.Parse(cnt.Text + c1);
+                col = long.Parse(cnt.Text.Replace(",", "") + c1);
             }
-            // Input stops growing past 8 characters; the register button separately rejects more
-            // than max_ digits.
-            if (cnt.Text.Length > 8)
+            // Input stops growing past 8 digits; the register button separately rejects more
+            // than max_ digits. The thousands separator setItemState shows is not a digit.
+            if (cnt.Text.Replace(",", "").Length > 8)
             {
                 return;
             }
@@ -795,14 +795,14 @@ namespace cyrenix
         private void button3_Click(object sender, EventArgs e)
         {
             // max_ of 0 disables the digit-count check.
-            if (max_ != 0 && cnt.Text.Length > max_)
+            if (max_ != 0 && cnt.Text.Replace(",", "").Length > max_)
             {
                 MessageBox.Show("桁数が" + max_ + "桁を超えています", "桁数チェックエラー", MessageBoxButtons.OK);
                 return;
             }
-            // Only the quantity text is stored in num_; discounts are read back through their own
-            // getters.
-            num_ = cnt.Text;
+            // Only the quantity text is stored in num_, without the thousands separator, since
+            // callers parse it as an integer; discounts are read back through their own getters.
+            num_ = cnt.Text.Replace(",", "");
             this.Close();
         }
 
@@ -880,12 +880,11 @@ namespace cyrenix
                 cnt.Focus();
             }
 
-            // Enter accepts the current quantity just like the register button, but without the
+            // Enter accepts the current quantity just like the register button, with its
             // digit-count check.
             if (e.KeyCode == Keys.Return)
             {
-                num_ = cnt.Text;
-                this.Close();
+                button3_Click(sender, e);
             }
         }
 
