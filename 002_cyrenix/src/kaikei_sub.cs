@@ -311,6 +311,7 @@ namespace cyrenix
                             }
                             sort++;
                         }
+                        dr.Close();
                     }
                     catch (Exception ex)
                     {
@@ -339,7 +340,8 @@ namespace cyrenix
             {
                 seisan_upd.Enabled = false;
                 seisan_del.Enabled = false;
-                seisan_new.Enabled = true;
+                // Slots 1 to 19 hold the payments, so a full list takes no new one.
+                seisan_new.Enabled = selectNum < seisan1data.Length;
                 seisan_kingaku.Text = "";
                 seisan_memo.Text = "";
                 seisan_rbt1.Checked = true;
@@ -402,7 +404,7 @@ namespace cyrenix
             {
                 seisan2_upd.Enabled = false;
                 seisan2_del.Enabled = false;
-                seisan2_new.Enabled = true;
+                seisan2_new.Enabled = selectNum < seisan2data.Length;
                 seisan2_kingaku.Text = "";
                 seisan2_memo.Text = "";
                 seisan2_rbt1.Checked = true;
