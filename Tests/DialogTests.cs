@@ -42,21 +42,23 @@ public class DialogTests
         Assert.Equal("2,400", TestEnv.Get<TextBox>(order, "teika_kei").Text);
     }
 
-    // A quantity typed on the keyboard stays when a discount is set, and the discount is worked
-    // out for it: 3 x 10% of 800.
+    // A quantity typed on the keyboard is the one the line's discount is worked out for, also
+    // when the discount is then changed: 3 x 10% of 800, then 3 x 20%.
     [Fact]
-    public void ItemOrderTypedQuantityIsKeptWhenADiscountIsSet()
+    public void ItemOrderDiscountFollowsTheTypedQuantity()
     {
-        var order = new itemOrder("味噌ラーメン", 800, 1, 0, 0);
+        var order = new itemOrder("味噌ラーメン", 800, 1, 0, 10);
         TestEnv.Call(order, "itemOrder_Load", null, EventArgs.Empty);
         TestEnv.Call(order, "itemOrder_KeyPress", order, new KeyPressEventArgs('3'));
-        TestEnv.WhenShown<numberInput_sub>(pad => Press(pad, "num1_Click", "num0_Click", "enter_btn_Click"));
+        decimal typed = order.getWarigakukei();
+        TestEnv.WhenShown<numberInput_sub>(pad => Press(pad, "num2_Click", "num0_Click", "enter_btn_Click"));
 
         TestEnv.Call(order, "item_waribiki1_MouseClick", TestEnv.Get<TextBox>(order, "item_waribiki1"), null);
         TestEnv.Call(order, "button3_Click", null, EventArgs.Empty);
 
+        Assert.Equal(240m, typed);
         Assert.Equal("3", order.getItemNum());
-        Assert.Equal(240m, order.getWarigakukei());
+        Assert.Equal(480m, order.getWarigakukei());
     }
 
     [Fact]

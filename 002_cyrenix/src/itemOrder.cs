@@ -787,8 +787,10 @@ namespace cyrenix
             ow_flg = 0;
 
             cnt.Text = col.ToString();
-            // cnt_ follows the typed quantity, so the discounts and setItemState use it.
+            // cnt_ follows the typed quantity, and the totals and discounts are worked out again
+            // for it, as text1_MouseClick does.
             cnt_ = col;
+            setItemState();
             cnt.Focus();
         }
 
@@ -860,6 +862,7 @@ namespace cyrenix
         {
             cnt.Text = "0";
             cnt_ = 0;
+            setItemState();
         }
 
         private void itemOrder_KeyDown(object sender, KeyEventArgs e)
@@ -876,6 +879,7 @@ namespace cyrenix
                     cnt.Text = "0";
                 }
                 cnt_ = decimal.Parse(cnt.Text);
+                setItemState();
 
                 cnt.Focus();
             }
