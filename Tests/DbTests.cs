@@ -42,4 +42,22 @@ public class DbTests
         Assert.Equal("3", TestEnv.Get<Control>(again, "mny_1000").Text);
         Assert.Equal("3000", again.getsoukei());
     }
+
+    // Saving a master screen keeps the rows that other shops hold in the same table.
+    [Theory]
+    [InlineData(typeof(nyukin_master_kanri), "nyukin_master_kanri_Load", "M_NYUKIN_HOUHOU")]
+    [InlineData(typeof(shukin_master_kanri), "shukin_master_kanri_Load", "M_SHUKIN_HOUHOU")]
+    [InlineData(typeof(seisan_kanri), "seikyuu_kanri_Load", "M_SEISAN_HOUHOU")]
+    [InlineData(typeof(kamoku_master), "kamoku_master_Load", "M_KAMOKU")]
+    public void MasterSaveKeepsOtherShopsRows(Type type, string load, string table)
+    {
+        TestEnv.NewDb();
+        TestEnv.Db("INSERT INTO " + table + " (id, company_code, shop_code, name) VALUES (5, '0001', '0002', '他店')");
+        var form = (Form)Activator.CreateInstance(type);
+        TestEnv.Call(form, load, form, EventArgs.Empty);
+        TestEnv.Answer(DialogResult.Yes);
+        TestEnv.Call(form, "dbsave_Click", form, EventArgs.Empty);
+
+        Assert.Equal("他店", TestEnv.Db("SELECT name FROM " + table + " WHERE shop_code = '0002'"));
+    }
 }

@@ -315,8 +315,10 @@ namespace cyrenix
                 try
                 {
                     //削除
-                    string dataSource = "delete FROM M_KAMOKU; ";
+                    string dataSource = "delete FROM M_KAMOKU WHERE company_code = @company_code AND shop_code = @shop_code; ";
                     command = new SQLiteCommand(dataSource, db);
+                    command.Parameters.AddWithValue("@company_code", company_code);
+                    command.Parameters.AddWithValue("@shop_code", shop_code);
                     int result = command.ExecuteNonQuery();
 
                     //科目情報更新

@@ -243,14 +243,16 @@ namespace cyrenix
                     cmd.ExecuteNonQuery();
                     try
                     {
-                        // Reads the shop's max id before the table is emptied. Rows added in this
-                        // session have no id and are numbered from here. With a max id of 4, two
+                        // Reads the shop's max id before the shop's rows are deleted. Rows added in
+                        // this session have no id and are numbered from here. With a max id of 4, two
                         // new rows get 5 and 6.
                         id_num = int.Parse(getNyukinHouhouNextIdNum());
                         // The delete and the inserts below share one transaction, so any failure
                         // rolls back to the previous contents.
-                        sql = "delete FROM M_NYUKIN_HOUHOU; ";
+                        sql = "delete FROM M_NYUKIN_HOUHOU WHERE company_code = @company_code AND shop_code = @shop_code; ";
                         cmd = new SQLiteCommand(sql, cn);
+                        cmd.Parameters.AddWithValue("@company_code", company_code);
+                        cmd.Parameters.AddWithValue("@shop_code", shop_code);
                         result = cmd.ExecuteNonQuery();
 
                         dataGridRow = dataGridView1.RowCount;

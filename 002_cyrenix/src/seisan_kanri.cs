@@ -146,11 +146,13 @@ namespace cyrenix
           int result ;
           // 操作開始。
           try {
-            // 全件削除してから一覧の内容を登録し直す
+            // この店の分を削除してから一覧の内容を登録し直す
             id_num = int.Parse(dbGetSeisanNextIDnum());
 
-            command = "delete FROM M_SEISAN_HOUHOU; ";
+            command = "delete FROM M_SEISAN_HOUHOU WHERE company_code = @company_code AND shop_code = @shop_code; ";
             cmd = new SQLiteCommand(command, con);
+            cmd.Parameters.AddWithValue("@company_code", company_code);
+            cmd.Parameters.AddWithValue("@shop_code", shop_code);
             result = cmd.ExecuteNonQuery();
             
             int rows = this.dataGridView1.RowCount;

@@ -200,8 +200,10 @@ namespace cyrenix
 							int next_num = int.Parse( dbGetSeisanNextIDnum() );
 
 							//消しておく
-							String sql="delete FROM M_SHUKIN_HOUHOU; " ;
+							String sql="delete FROM M_SHUKIN_HOUHOU WHERE company_code = @company_code AND shop_code = @shop_code; " ;
 							cmd = new SQLiteCommand(sql, cn);
+							cmd.Parameters.AddWithValue("@company_code", this.company_code);
+							cmd.Parameters.AddWithValue("@shop_code", this.shop_code);
 							int rs = cmd.ExecuteNonQuery();
 							// 編集データの挿入を行う。
 							//DBINSERT
