@@ -60,4 +60,20 @@ public class DbTests
 
         Assert.Equal("他店", TestEnv.Db("SELECT name FROM " + table + " WHERE shop_code = '0002'"));
     }
+
+    // A line added in 科目登録 below a loaded account gets an id of its own.
+    [Fact]
+    public void AddedAccountGetsAnIdOfItsOwn()
+    {
+        TestEnv.NewDb();
+        TestEnv.Db("INSERT INTO M_KAMOKU VALUES (2, '0001', '0001', '売上高', '4000', '0', '', '0')");
+        var form = new kamoku_master();
+        TestEnv.Call(form, "kamoku_master_Load", form, EventArgs.Empty);
+        TestEnv.Call(form, "line_add_Click", form, EventArgs.Empty);
+        TestEnv.Get<DataGridView>(form, "dataGridView1").Rows[1].Cells[3].Value = "雑収入";
+        TestEnv.Answer(DialogResult.Yes);
+        TestEnv.Call(form, "dbsave_Click", form, EventArgs.Empty);
+
+        Assert.Equal("2,3", TestEnv.Db("SELECT group_concat(id) FROM (SELECT id FROM M_KAMOKU ORDER BY id)"));
+    }
 }

@@ -314,6 +314,11 @@ namespace cyrenix
 
                 try
                 {
+                    //新規行のidは全店舗の最大id + 1から採番
+                    command = new SQLiteCommand("select max(id) from M_KAMOKU; ", db);
+                    object maxId = command.ExecuteScalar();
+                    int nextId = (maxId is DBNull ? 0 : Convert.ToInt32(maxId)) + 1;
+
                     //削除
                     string dataSource = "delete FROM M_KAMOKU WHERE company_code = @company_code AND shop_code = @shop_code; ";
                     command = new SQLiteCommand(dataSource, db);
@@ -330,7 +335,7 @@ namespace cyrenix
 						
 						string idcnt = "";
 						if(object.Equals(dataGridView1.Rows[i].Cells[0].Value, null)){
-							idcnt= (i + 1).ToString();
+							idcnt= (nextId++).ToString();
 						}else{
 							idcnt = dataGridView1.Rows[i].Cells[0].Value.ToString();
 						}
