@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using cyrenix;
 using Xunit;
@@ -75,5 +76,18 @@ public class DbTests
         TestEnv.Call(form, "dbsave_Click", form, EventArgs.Empty);
 
         Assert.Equal("2,3", TestEnv.Db("SELECT group_concat(id) FROM (SELECT id FROM M_KAMOKU ORDER BY id)"));
+    }
+
+    // A settlement method marked 未使用 (del_flg '1', as 精算項目 saves it) is not listed for account links.
+    [Fact]
+    public void AccountLinksLeaveOutUnusedSettlementMethods()
+    {
+        TestEnv.NewDb();
+        TestEnv.Db("INSERT INTO M_SEISAN_HOUHOU VALUES (2, '0001', '0001', '旧券', '', '1', '0', '0', '1')");
+        var form = new kamoku_cross();
+        TestEnv.Call(form, "kamoku_cross_Load", form, EventArgs.Empty);
+
+        var grid = TestEnv.Get<DataGridView>(form, "dataGridView1");
+        Assert.Equal(new object[] { "釣銭", "仕入", "現金" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value).ToArray());
     }
 }

@@ -287,7 +287,7 @@ namespace cyrenix
                                         + "WHERE "
                                         + "  M_SEISAN_HOUHOU.company_code = @company_code"
                                         + "  AND M_SEISAN_HOUHOU.shop_code = @shop_code "
-                                        + "   AND M_SEISAN_HOUHOU.del_flg != 3; ";
+                                        + "   AND M_SEISAN_HOUHOU.del_flg != 1; ";
 
                         reader = command.ExecuteReader();
 
