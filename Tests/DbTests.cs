@@ -90,4 +90,24 @@ public class DbTests
         var grid = TestEnv.Get<DataGridView>(form, "dataGridView1");
         Assert.Equal(new object[] { "釣銭", "仕入", "現金" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value).ToArray());
     }
+
+    // 精算項目's add-line buttons work beside the "(新規)" row: each adds a line of its kind, and
+    // settlement lines stop at six, loaded ones included.
+    [Fact]
+    public void SettlementAddLineButtonsAddLinesUpToSix()
+    {
+        TestEnv.NewDb();
+        TestEnv.Db("INSERT INTO M_SEISAN_HOUHOU VALUES (2, '0001', '0001', '券A', '', '1', '0', '0', '0'),"
+            + " (3, '0001', '0001', '券B', '', '1', '0', '0', '0'), (4, '0001', '0001', '券C', '', '1', '0', '0', '0'),"
+            + " (5, '0001', '0001', '券D', '', '1', '0', '0', '0')");
+        var form = new seisan_kanri();
+        TestEnv.Call(form, "seikyuu_kanri_Load", form, EventArgs.Empty);
+        TestEnv.Call(form, "line_add_Click", form, EventArgs.Empty);
+        TestEnv.Call(form, "line_add_Click", form, EventArgs.Empty);
+        TestEnv.Call(form, "line_add2_Click", form, EventArgs.Empty);
+
+        var grid = TestEnv.Get<DataGridView>(form, "dataGridView1");
+        Assert.Equal(8, grid.RowCount);
+        Assert.Equal(new object[] { 1, 0, 0, 1 }, new[] { grid[5, 6].Value, grid[6, 6].Value, grid[5, 7].Value, grid[6, 7].Value });
+    }
 }

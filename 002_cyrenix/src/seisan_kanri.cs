@@ -215,7 +215,7 @@ namespace cyrenix
       } else {
         int mrows = 0;
         for (int i=0;i<rows;i++) {
-          if (dataGridView1.Rows[i].Cells[5].Value.ToString().Equals("1")) {
+          if (Convert.ToInt32(dataGridView1.Rows[i].Cells[5].Value) == 1) {
             mrows += 1;
           }
         }
@@ -249,7 +249,7 @@ namespace cyrenix
       } else {
         int mrows = 0;
         for (int i=0;i<rows;i++) {
-          if (dataGridView1.Rows[i].Cells[6].Value.ToString().Equals("1")) {
+          if (Convert.ToInt32(dataGridView1.Rows[i].Cells[6].Value) == 1) {
             mrows += 1;
           }
         }
