@@ -204,7 +204,7 @@ namespace cyrenix
         {
             int index = dataGridView1.RowCount;
             // 行追加チェック.
-            if (index > 9 )//キャプションの1行分が入ってる
+            if (index > 8 )//キャプションの1行分が入ってる
             {
                     //キャプションも１行必要
                 return;

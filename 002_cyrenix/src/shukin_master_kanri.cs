@@ -174,7 +174,7 @@ namespace cyrenix
 		{
 			//表示されているデータの最終行引き算して-1の数値を取る
 			int setnum = dataGridView1.RowCount ;
-			if(setnum > 9)	{
+			if(setnum > 8)	{
 			}else{
 				//行を追加・既に追加済み?なもので行を増やさず修正のみ
 				dataGridView1.Rows.Add();
