@@ -737,9 +737,13 @@ namespace cyrenix
         {
             page = 1;
             kaikei_before.Enabled = false;
-            if (max > 15)
+            if (max <= 15)
             {
                 kaikei_next.Enabled = false;
+            }
+            else
+            {
+                kaikei_next.Enabled = true;
             }
 
         }
