@@ -918,7 +918,7 @@ namespace cyrenix
                     while (dataReader.Read())
                     {
                         string item_name = dataReader.GetString(1);
-                        decimal item_kingaku = dataReader.GetDecimal(2);
+                        decimal item_kingaku = dataReader.IsDBNull(2) ? 0 : dataReader.GetDecimal(2);
                         // 合計金額算出
                         gaku += item_kingaku;
                         // 金額表示フォーマット変更

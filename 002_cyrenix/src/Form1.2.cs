@@ -567,10 +567,7 @@ namespace cyrenix
                         {
                             if (dr.IsDBNull(0))
                             {
-                                // A NULL amount sets the running total back to 0 rather than
-                                // skipping the row, so rows read earlier in the loop are dropped
-                                // from the sum.
-                                shukinround = 0;
+                                shukinround = shukinround + 0;
                             }
                             else
                             {
@@ -699,7 +696,7 @@ namespace cyrenix
                         {
                             if (dr.IsDBNull(0))
                             {
-                                shukinround = 0;
+                                shukinround = shukinround + 0;
                             }
                             else
                             {
