@@ -105,13 +105,16 @@ namespace cyrenix
                 printobj.outputPrint(print_text4 + "\n");
                 printobj.printfeedandcut();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                // The printer is given back before the error goes to the caller.
+                ApplicationExit();
+                Console.Write(ex.ToString());
+                throw ex;
             }
 
-            // FinishPrint runs whether or not printing succeeded, because exceptions above are
-            // caught and not rethrown.
+            // FinishPrint runs whether or not printing succeeded: on an error the catch above
+            // runs it before rethrowing.
             ApplicationExit();
         }
 
@@ -138,12 +141,15 @@ namespace cyrenix
                 printobj.outputPrint(print_text4 + "\n");
                 printobj.printfeedandcut();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                // The printer is given back before the error goes to the caller.
+                ApplicationExit();
+                Console.Write(ex.ToString());
+                throw ex;
             }
 
-            // FinishPrint runs even when printing fails.
+            // FinishPrint runs even when printing fails (in the catch above).
             ApplicationExit();
         }
 

@@ -1066,7 +1066,8 @@ namespace cyrenix
             }
             catch (Exception ex)
             {
-                // selectKinsyuList throws when the cash has not been counted for this round.
+                // selectKinsyuList throws when the cash has not been counted for this round,
+                // execPrint when the printer fails.
                 logger.Debug(ex.ToString());
                 MessageBox.Show("締め処理の印刷ができませんでした（金種の入力を確認してください）", "印刷", MessageBoxButtons.OK);
             }
