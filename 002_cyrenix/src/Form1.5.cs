@@ -300,8 +300,8 @@ namespace cyrenix
 
             decimal discount = 0;
 
-            // With no rows, the totals are reset to zero. The tax labels and the item discount
-            // total are left as they were.
+            // With no rows, the totals, the tax labels and the item discount total are reset to
+            // zero.
             if (ksikei_dataGridView1.RowCount == 0)
             {
                 kaikei_goukei_kingaku.Text = "0";
@@ -310,6 +310,10 @@ namespace cyrenix
 
                 kaikei_warigaku.Text = "0";
                 kaikei_seikyu_tax.Text = "0";
+                kaikei_tax.Text = "0";
+                kaikei_nebiki_tax.Text = "0";
+                kaikei_waribiki_tax.Text = "0";
+                kaikei_itemwarikei.Text = "0";
 
             }
             else
