@@ -501,6 +501,7 @@ namespace cyrenix {
 			e.Graphics.FillRectangle(baseBrush, e.Bounds);
 			drawBrush = Brushes.Black;
 			e.Graphics.DrawString(baseText, e.Font, drawBrush, e.Bounds, sf);
+			sf.Dispose();
 
 			Graphics ThisGrphics = e.Graphics;
 			// After the last tab, the strip to the right of it is painted white; otherwise the
@@ -512,6 +513,7 @@ namespace cyrenix {
 				ThisGrphics = Graphics.FromHwnd(ThisTabControl.Handle);
 				ThisGrphics.FillRectangle(fillBrush, tabRect.Right, tabRect.Top, ThisTabControl.Width - tabRect.Right, tabRect.Height);
 				ThisGrphics.Dispose();
+				fillBrush.Dispose();
 			}
 
 			//ﾀﾌﾞ表示切り替え表示更新対象設定
