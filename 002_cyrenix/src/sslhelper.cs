@@ -34,8 +34,7 @@ namespace cyrenix
 	    // The full fpath, directory included, goes out as the filename in the part header.
 	    byte[] headerbytes = Encoding.UTF8.GetBytes(string.Format(filePartHeader, key, fpath));
 
-	    // Every part after the first needs an opening boundary; the constructor already wrote one,
-	    // so calling addFile first leaves two boundary lines in a row.
+	    // Every part needs an opening boundary, the first one included.
 	    requestStream.Write(beginBoundary, 0, beginBoundary.Length);
 	    requestStream.Write(headerbytes, 0, headerbytes.Length);
 
@@ -181,9 +180,7 @@ namespace cyrenix
 	    beginBoundary = System.Text.Encoding.UTF8.GetBytes("--" + boundary + "\r\n");
 	    endBoundary = System.Text.Encoding.UTF8.GetBytes("--" + boundary + "--\r\n");
 	    wrapper = System.Text.Encoding.UTF8.GetBytes("\r\n");
-	    // Opening boundary for the first part, written here so addField/addFile can be called
-	    // straight away.
-	    requestStream.Write(beginBoundary, 0, beginBoundary.Length);
+	    // No opening boundary here: addField and addFile each write the boundary line of their part.
 	}
 
         private bool ValidateServerCertificate(

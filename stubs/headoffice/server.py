@@ -8,6 +8,7 @@ DATA_FOLDER holds:
   masters/<company>_<shop>.xml  the shop's masters, in the XML the register uploads (FirstUpload writes it)
   uploads/<client id>/          the day data each closing uploads: <active_date>_<upload_time>.xml
   versions/<version>/           program files of each version offered to registers (setup.exe among them)
+  errors/<actiontype>           if present, that action is answered with an HTTP error (503)
 server.cer (beside this file) is the certificate the register loads from its current directory.
 """
 import json, os, re, sys
@@ -88,13 +89,14 @@ ACTIONS = {
 
 
 def parse(body, boundary):
-    # Parts without headers (the client writes the first boundary twice) and the closing "--" are skipped.
+    # The preamble before the first boundary and the closing "--" are skipped; a part without headers is refused.
     fields = {}
-    for part in body.split(b"--" + boundary):
+    for part in body.split(b"--" + boundary)[1:-1]:
         head, sep, value = part[2:].partition(b"\r\n\r\n")
         m = re.search(rb'name="([^"]*)"(; filename=)?', head)
-        if sep and m:
-            fields[m.group(1).decode()] = value[:-2] if m.group(2) else value[:-2].decode("utf-8")
+        if not (sep and m):
+            return {}
+        fields[m.group(1).decode()] = value[:-2] if m.group(2) else value[:-2].decode("utf-8")
     return fields
 
 
@@ -106,6 +108,8 @@ class Handler(BaseHTTPRequestHandler):
             return self.send_error(404)
         f = parse(self.rfile.read(int(self.headers["Content-Length"])),
                   self.headers["Content-Type"].split("boundary=")[1].encode())
+        if not f or os.path.exists(path("errors", f["actiontype"])):
+            return self.send_error(503)
         try:
             out = ACTIONS[f["actiontype"]](f)
         except Exception as e:
