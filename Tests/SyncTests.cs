@@ -1,5 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
+using System.ComponentModel;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
@@ -125,6 +126,33 @@ public class SyncTests : IDisposable
         Assert.Equal("20261213", Query(db, "select sys_val from SYS_REJI where id = 1"));
     }
 
+    // A master upload the server asks for must be done before its masters replace the register's: when the
+    // question itself fails, the opening stops with the failure shown and the register keeps its masters.
+    [Fact]
+    public void OpeningStopsWhenTheMasterUploadCannotBeSettled()
+    {
+        string db = TestEnv.NewDb();
+        ServerMasters();
+        ServerFails("GetFirstUploadStatus");
+
+        Assert.StartsWith("同期化失敗（サーバー応答なし:", FailedSync(SYNC_DIRECTION.DOWNLOAD_MASTER_DATA));
+        Assert.Equal("その他", Query(db, "select name from M_MENU"));
+    }
+
+    // Masters the register cannot read (another root element): the failure is shown and the button can run it again.
+    [Fact]
+    public void OpeningReportsMastersItCannotRead()
+    {
+        TestEnv.NewDb();
+        Directory.CreateDirectory(Path.Combine(data, "masters"));
+        File.WriteAllText(Path.Combine(data, "masters", "C100_S200.xml"), "<masters/>");
+
+        string seen = FailedSync(SYNC_DIRECTION.DOWNLOAD_MASTER_DATA);
+
+        Assert.StartsWith("データダウンロード失敗[", seen);
+        Assert.EndsWith("|同期化", seen);
+    }
+
     [Fact]
     public void UpdateDownloadsTheNewVersionAndStartsItsSetup()
     {
@@ -166,6 +194,13 @@ public class SyncTests : IDisposable
         Assert.Equal(new[] { "readme.txt", "setup.exe" }, files.Select(Path.GetFileName).OrderBy(n => n));
     }
 
+    /// <summary>The server answers the action with an HTTP error.</summary>
+    void ServerFails(string actiontype)
+    {
+        Directory.CreateDirectory(Path.Combine(data, "errors"));
+        File.WriteAllText(Path.Combine(data, "errors", actiontype), "");
+    }
+
     /// <summary>Runs a sync for 2026-12-13.</summary>
     static DialogResult Sync(SYNC_DIRECTION direction)
     {
@@ -185,6 +220,30 @@ public class SyncTests : IDisposable
         timer.Start();
         try { return run(); }
         finally { timer.Dispose(); }
+    }
+
+    /// <summary>
+    /// Runs a sync for 2026-12-13 that fails: when its worker ends, the dialog's status and button are noted
+    /// ("status|button") and it is closed (オフライン).
+    /// </summary>
+    static string FailedSync(SYNC_DIRECTION direction)
+    {
+        string seen = null;
+        var timer = new System.Windows.Forms.Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            foreach (var f in Application.OpenForms.OfType<SynchronizeSettings>().ToArray())
+                if (f.Visible && !TestEnv.Get<BackgroundWorker>(f, "worker").IsBusy)
+                {
+                    timer.Stop();
+                    seen = TestEnv.Get<Label>(f, "status_label").Text + "|" + TestEnv.Get<Button>(f, "sync_btn").Text;
+                    TestEnv.Call(f, "offline_btn_Click", null, null);
+                }
+        };
+        timer.Start();
+        try { Assert.Equal(DialogResult.Cancel, Synchronize.sync(direction, "20261213")); }
+        finally { timer.Dispose(); }
+        return seen;
     }
 
     static string Query(string db, string sql)

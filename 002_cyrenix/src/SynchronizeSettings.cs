@@ -174,7 +174,8 @@ namespace cyrenix
                 // Master data is sent first, when the server asks for it, and only then is the
                 // server's master data pulled down. This stops the local masters from being
                 // overwritten before the server has a copy.
-                uploadMst(serverAddr, exePath);
+                if (!uploadMst(serverAddr, exePath))
+                    return;
 
                 SSLHelper net = new SSLHelper(serverAddr, 30000);
                 net.addField("actiontype", "Download");
@@ -218,7 +219,15 @@ namespace cyrenix
                     FileStream fs
                        = new FileStream(path, FileMode.Open);
 
-                    xmlroot root = (xmlroot)xmls.Deserialize(fs);
+                    xmlroot root;
+                    try {
+                        root = (xmlroot)xmls.Deserialize(fs);
+                    } catch (Exception exx) {
+                        fs.Close();
+                        updateProgress_crossThread("データダウンロード失敗[" + exx.Message + "]", 0);
+                        resetSyncBtn();
+                        return;
+                    }
 
                     bool success = false;
                     String current_table = "初期化";
@@ -607,10 +616,10 @@ namespace cyrenix
 
         /// <summary>
         /// Asks the server whether this client must send its masters first. A reply starting with
-        /// '1' means it must. Any other reply skips the upload. On a failure here the method only
-        /// shows the error and returns, and the caller goes on to the download anyway.
+        /// '1' means it must. Any other reply skips the upload. On a failure here the method shows
+        /// the error and returns false, and the caller stops before the download.
         /// </summary>
-        private void uploadMst(String serverPath, String exePath)
+        private bool uploadMst(String serverPath, String exePath)
         {
             SSLHelper net = new SSLHelper(serverPath, 30000);
             net.addField("actiontype", "GetFirstUploadStatus");
@@ -628,7 +637,7 @@ namespace cyrenix
                 updateProgress_crossThread("同期化失敗（サーバー応答なし:" + exx.Message + "）", 0);
                 resetSyncBtn();
 
-                return;
+                return false;
             }
 
             if (body != null && body.Length > 0 && body[0] == '1')
@@ -729,7 +738,7 @@ namespace cyrenix
                                     0);
                         resetSyncBtn();
 
-                        return;
+                        return false;
                     }
                     finally
                     {
@@ -759,7 +768,7 @@ namespace cyrenix
                     updateProgress_crossThread("初回アップロード失敗（" + exx.Message + "）", 0);
                     resetSyncBtn();
 
-                    return;
+                    return false;
                 }
 
                 if (res == "OK")
@@ -770,8 +779,10 @@ namespace cyrenix
                 {
                     updateProgress_crossThread("初回アップロード失敗しました（" + res + "）", 0);
                     resetSyncBtn();
+                    return false;
                 }
             }
+            return true;
         }
 
         /// <summary>
