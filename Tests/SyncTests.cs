@@ -156,17 +156,7 @@ public class SyncTests : IDisposable
     [Fact]
     public void UpdateDownloadsTheNewVersionAndStartsItsSetup()
     {
-        // The offered version: a setup.exe that notes the ini it is given and the files beside it.
-        string ver = Path.Combine(data, "versions", "1.2.0");
-        Directory.CreateDirectory(ver);
-        File.WriteAllText(Path.Combine(ver, "readme.txt"), "1.2.0");
-        Assert.Empty(new CSharpCodeProvider().CompileAssemblyFromSource(
-            new CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(ver, "setup.exe") },
-            "class S { static void Main(string[] a) { System.IO.File.WriteAllLines(a[0] + \".run\", "
-            + "System.IO.Directory.GetFiles(System.AppDomain.CurrentDomain.BaseDirectory)); } }").Errors);
-
-        // UpdateForm puts no "/" after PATH.
-        File.WriteAllText(Base + "setting.ini", File.ReadAllText(Base + "setting.ini").Replace("/ireji", "/ireji/"));
+        OfferVersion();
         // As from the management tab: the register's window opens the update dialog. Its question (a message box
         // from the worker thread) is answered Yes; if the update gets stuck, its windows are closed after 30 s.
         var register = new Form();
@@ -192,6 +182,87 @@ public class SyncTests : IDisposable
         File.Delete(run);
         Directory.Delete(Path.GetDirectoryName(files[0]), true);
         Assert.Equal(new[] { "readme.txt", "setup.exe" }, files.Select(Path.GetFileName).OrderBy(n => n));
+    }
+
+    // キャンセル as the download starts (the question answered Yes): the download stops after its first file
+    // (readme.txt), no setup runs and the register stays open.
+    [Fact]
+    public void UpdateCancelledDuringItsDownloadInstallsNothing()
+    {
+        string dlFolder = OfferVersion();
+        var register = new Form();
+        bool ended = false;
+        register.Shown += (s, e) =>
+        {
+            var update = new UpdateForm();
+            bool answered = false;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s2, e2) =>
+            {
+                var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    answered = true;
+                    box.BeginInvoke(new MethodInvoker(() => box.DialogResult = DialogResult.Yes));
+                }
+                else if (answered)
+                {
+                    timer.Dispose();
+                    TestEnv.Call(update, "cancel_btn_Click", null, null);
+                }
+            };
+            timer.Start();
+            update.ShowDialog(register);
+            var bw = TestEnv.Get<BackgroundWorker>(update, "bw");
+            for (int i = 0; i < 300 && bw.IsBusy; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+            ended = register.Visible;
+            register.Close();
+        };
+        Application.Run(register);
+
+        Assert.True(ended);
+        Assert.True(File.Exists(Path.Combine(dlFolder, "readme.txt")));
+        Assert.False(File.Exists(Path.Combine(dlFolder, "setup.exe")));
+        Directory.Delete(dlFolder, true);
+    }
+
+    // A silent update (as at start) whose server fails ends with Abort and shows why.
+    [Fact]
+    public void SilentUpdateEndsWhenTheServerFails()
+    {
+        OfferVersion();
+        ServerFails("GetClientVersionInfo");
+        var update = new UpdateForm { SilenceMode = true };
+        var timer = new System.Windows.Forms.Timer { Interval = 10000 };
+        timer.Tick += (s, e) => update.Close();
+        timer.Start();
+
+        Assert.Equal(DialogResult.Abort, update.ShowDialog());
+        timer.Dispose();
+        Assert.StartsWith("アップデートが失敗しました", TestEnv.Get<Label>(update, "msg_label").Text);
+    }
+
+    /// <summary>
+    /// Offers version 1.2.0: a readme and a setup.exe that notes the ini it is given and the files beside it.
+    /// Returns the folder the update downloads it to.
+    /// </summary>
+    string OfferVersion()
+    {
+        string ver = Path.Combine(data, "versions", "1.2.0");
+        Directory.CreateDirectory(ver);
+        File.WriteAllText(Path.Combine(ver, "readme.txt"), "1.2.0");
+        Assert.Empty(new CSharpCodeProvider().CompileAssemblyFromSource(
+            new CompilerParameters { GenerateExecutable = true, OutputAssembly = Path.Combine(ver, "setup.exe") },
+            "class S { static void Main(string[] a) { System.IO.File.WriteAllLines(a[0] + \".run\", "
+            + "System.IO.Directory.GetFiles(System.AppDomain.CurrentDomain.BaseDirectory)); } }").Errors);
+
+        // UpdateForm puts no "/" after PATH.
+        File.WriteAllText(Base + "setting.ini", File.ReadAllText(Base + "setting.ini").Replace("/ireji", "/ireji/"));
+        return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Templates), "welletro", "ireji", "1.2.0");
     }
 
     /// <summary>The server answers the action with an HTTP error.</summary>

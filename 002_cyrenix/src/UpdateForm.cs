@@ -17,6 +17,7 @@ namespace cyrenix
         public UpdateForm()
         {
             InitializeComponent();
+            bw.RunWorkerCompleted += new RunWorkerCompletedEventHandler(bw_RunWorkerCompleted);
         }
         //------------------------------------------------
         private void cancel_btn_Click(object sender, EventArgs e)
@@ -91,10 +92,12 @@ namespace cyrenix
                                 if (!IsInsideFolder(dlFolder, verInfo[i]))
                                 {
                                     bw.ReportProgress(0, "ファイルダウンロードが失敗しました。");
+                                    if(SilenceMode)
+                                        DialogResult = DialogResult.OK;
                                     return;
                                 }
                                 // 同じファイルチェックして、同じファイルがなければバイナリDL
-                                if (!File.Exists(dlFolder + verInfo[i]))
+                                if (!File.Exists(dlFolder + "\\" + verInfo[i]))
                                 {
                                     ssl = new SSLHelper(server_addr + "client_synchronize.act",360000);
                                     ssl.addField("actiontype", "UpdateClient");
@@ -106,8 +109,16 @@ namespace cyrenix
 								    else
 								    {
 										bw.ReportProgress(0, "ファイルダウンロードが失敗しました。");
+                                      if(SilenceMode)
+                                          DialogResult = DialogResult.OK;
                                       return;
 								    }
+                                }
+                                // キャンセルされたらインストールせずに終わる
+                                if (bw.CancellationPending)
+                                {
+                                    e.Cancel = true;
+                                    return;
                                 }
                             }
                             bw.ReportProgress(90, "インストールします...");
@@ -141,9 +152,9 @@ namespace cyrenix
                         DialogResult = DialogResult.OK;
                 }
             }
-            catch (WebException ex)
+            catch (WebException)
             {
-                throw ex;
+                throw;
             }
             catch (Exception ex)
             {
@@ -157,6 +168,17 @@ namespace cyrenix
             string basePath = Path.GetFullPath(folder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
             string fullPath = Path.GetFullPath(Path.Combine(folder, name));
             return fullPath.StartsWith(basePath, StringComparison.OrdinalIgnoreCase);
+        }
+        private void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        {
+            // DoWork から投げられた通信エラー
+            if (e.Error != null)
+            {
+                progress.Value = 0;
+                msg_label.Text = "アップデートが失敗しました、異常：" + e.Error.Message;
+                if(SilenceMode)
+                    DialogResult = DialogResult.Abort;
+            }
         }
         private void bw_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
