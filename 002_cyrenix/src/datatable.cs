@@ -31,6 +31,7 @@ namespace cyrenix{
                 Synchronize.logger.Debug("実行SQL["+sql+"]");
                 SQLiteCommand comm_del = new SQLiteCommand(sql, conn);
                 int i = comm_del.ExecuteNonQuery();
+                comm_del.Dispose();
                 if(i < 0){
                     throw new Exception("実行結果の件数が０以下！");
                 }
@@ -80,6 +81,7 @@ namespace cyrenix{
                     Synchronize.logger.Debug("実行SQL["+sql+"]");
                     comm_del = new SQLiteCommand(sql, conn);
                     i = comm_del.ExecuteNonQuery();
+                    comm_del.Dispose();
                     if(i < 0){
                         throw new Exception("実行結果の件数が０以下！");
                     }

@@ -98,6 +98,8 @@ namespace cyrenix
 	public bool downloadFile(string fpath)
 	{
             bool flg = false;
+	    HttpWebResponse response = null;
+	    FileStream FS = null;
 	    try
 	    {
 	    requestStream.Write(endBoundary, 0, endBoundary.Length);
@@ -112,11 +114,11 @@ namespace cyrenix
 	    requestbody.Write(test, 0, test.Length);
 	    requestbody.Close();
 
-	    HttpWebResponse response = (HttpWebResponse)request.GetResponse();
+	    response = (HttpWebResponse)request.GetResponse();
 	    Stream resStream = response.GetResponseStream();
 
             // FileMode.Create truncates an existing file at fpath.
-            FileStream FS = new FileStream(fpath, FileMode.Create);
+            FS = new FileStream(fpath, FileMode.Create);
             BinaryWriter BW = new BinaryWriter(FS);
 
             BinaryReader BR = new BinaryReader(resStream);
@@ -139,6 +141,8 @@ namespace cyrenix
 	    catch
 	    {
 		flg = false;
+		if (FS != null) FS.Close();
+		if (response != null) response.Close();
 	    }
 	    return flg;
 	}
