@@ -2,6 +2,8 @@ using System;
 using System.ComponentModel;
 using System.IO;
 using System.IO.Ports;
+using System.Collections.Generic;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Setup;
@@ -129,6 +131,65 @@ public class SetupTests
         // A backup folder inside the install is refused; the next one is taken, then the two messages close.
         Answer(new Action<Form>[] { OK, refused => { refused.Close(); dialog.SelectedPath = dir + "/backup"; }, OK, Close, Close });
         TestEnv.Call(form, "OK_btn_Click", null, EventArgs.Empty);
+    }
+
+    /// <summary>
+    /// On a system the OS checks refuse (here a non-Windows one of version 6.0, refused by the first
+    /// check and again by the last else) each Main shows its message and ends: no form of its own opens.
+    /// </summary>
+    [Fact]
+    public void MainsEndOnARefusedOs()
+    {
+        var os = new OperatingSystem(PlatformID.MacOSX, new Version(6, 0));
+        Assert.Empty(FormsOpenedByMain(typeof(Install).Assembly.GetType("Setup.Program"), os, new object[] { new string[0] }));
+        TestEnv.NewDb();
+        Assert.Empty(FormsOpenedByMain(typeof(cyrenix.Form1).Assembly.GetType("cyrenix.Program"), os, new object[0]));
+    }
+
+    /// <summary>
+    /// Runs a program's Main on its own UI thread with Environment.OSVersion set to os, closing every
+    /// form it shows, and returns the names of those that are not message boxes and the error it
+    /// ended with, if any (the register's restart after saving its config throws here).
+    /// </summary>
+    static List<string> FormsOpenedByMain(Type program, OperatingSystem os, object[] args)
+    {
+        FieldInfo osField = typeof(Environment).GetField("os", BindingFlags.Static | BindingFlags.NonPublic);
+        object real = osField.GetValue(null);
+        var opened = new List<string>();
+        Action<Form> close = null;
+        close = f =>
+        {
+            if (f.GetType().Name != "MessageBoxForm")
+                opened.Add(f.GetType().Name);
+            f.Close();
+            TestEnv.WhenShown(close);
+        };
+        var ui = new Thread(() =>
+        {
+            TestEnv.WhenShown(close);
+            try
+            {
+                program.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                opened.Add(e.InnerException.Message);
+            }
+        });
+        ui.SetApartmentState(ApartmentState.STA);
+        // Mono picks its window system by the OS version: it is started on the real one first.
+        Application.DoEvents();
+        osField.SetValue(null, os);
+        try
+        {
+            ui.Start();
+            ui.Join();
+        }
+        finally
+        {
+            osField.SetValue(null, real);
+        }
+        return opened;
     }
 
     static void OK(Form f) { f.DialogResult = DialogResult.OK; }

@@ -320,12 +320,13 @@ namespace Setup
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             #region OSバージョンチェック
-            // Application.Exit does not return from Main, so execution carries on after each of
-            // these messages.
+            // Application.Exit does not return from Main, so each of these messages is followed
+            // by a return.
             if (!Environment.OSVersion.Platform.Equals(PlatformID.Win32NT) && !Environment.OSVersion.Platform.Equals(PlatformID.Unix))
             {
                 MessageBox.Show("この製品はWindowsシステムしかでインストールできません！");
                 Application.Exit();
+                return;
             }
 
             // Version 5.1 is XP; only its 32-bit edition is accepted.
@@ -335,6 +336,7 @@ namespace Setup
                 {
                     MessageBox.Show("この製品はWindowsXP x64システムにインストールできません！");
                     Application.Exit();
+                    return;
                 }
                 else
                 {
@@ -370,6 +372,7 @@ namespace Setup
             {
                 MessageBox.Show("この製品はWindows XP とWindows 7システムしかインストールできません！");
                 Application.Exit();
+                return;
             }
             #endregion
             #region ショートカット関連の初期化

@@ -49,6 +49,7 @@ namespace cyrenix
             {
                 MessageBox.Show("この製品はWindowsシステムしかで実行できません！");
                 Application.Exit();
+                return;
             }
 
             // Version 5.1 is Windows XP, and 64-bit XP is refused. Any 6.x version with a minor
@@ -61,6 +62,7 @@ namespace cyrenix
                 {
                     MessageBox.Show("この製品はWindowsXP x64システムで実行できません！");
                     Application.Exit();
+                    return;
                 }
                 else
                 {
@@ -89,6 +91,7 @@ namespace cyrenix
             {
                 MessageBox.Show("この製品はWindows XP とWindows 7システムしかインストールできません！");
                 Application.Exit();
+                return;
             }
 
             var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
