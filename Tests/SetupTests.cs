@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.IO.Ports;
 using System.Collections.Generic;
@@ -56,8 +57,10 @@ public class SetupTests
         TestEnv.Get<TextBox>(form, "client_code_textbox").Text = "T0001";
         TestEnv.WhenShown<Form>(box => box.Close());
         TestEnv.Call(form, "install_btn_Click", null, EventArgs.Empty);
-        while (TestEnv.Get<BackgroundWorker>(form, "ins_bw").IsBusy)
+        DateTime end = DateTime.Now.AddMinutes(1);
+        while (TestEnv.Get<BackgroundWorker>(form, "ins_bw").IsBusy && DateTime.Now < end)
             Application.DoEvents();
+        Assert.False(TestEnv.Get<BackgroundWorker>(form, "ins_bw").IsBusy, "the install did not end");
         string errmsg = TestEnv.Get<string>(form, "errmsg");
         Assert.True(errmsg == null, errmsg);
     }
@@ -97,6 +100,26 @@ public class SetupTests
         Assert.Contains("DISP=" + SerialPort.GetPortNames()[0] + "\r\n", ini);
         Assert.Contains("ENABLE=1\r\nCLIENT=T0001\r\nPATH=http://127.0.0.1:8180/ireji/\r\n", ini);
         Assert.Contains("PATH=" + dir + "\\db\\\r\n", ini);
+    }
+
+    /// <summary>Windows' expand.exe prints a line per file it unpacks; a long list must not stop the install.</summary>
+    [Fact]
+    public void InstallEndsWhenTheUnpackerListsManyFiles()
+    {
+        string dir = NewDir(), path = Environment.GetEnvironmentVariable("PATH");
+        Directory.CreateDirectory(dir + "/bin");
+        File.WriteAllText(dir + "/bin/expand.exe", "#!/bin/sh\nseq 5000 | sed 's/.*/Expanding setup.cab to file&.dll./'\nexec " + Stubs + "/expand.exe \"$@\"\n");
+        Process.Start("chmod", "+x " + dir + "/bin/expand.exe").WaitForExit();
+        Environment.SetEnvironmentVariable("PATH", dir + "/bin:" + path);
+        try
+        {
+            InstallInto(dir);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+        }
+        Assert.True(File.Exists(dir + "/db/DB.db"));
     }
 
     [Fact]
@@ -156,17 +179,26 @@ public class SetupTests
         FieldInfo osField = typeof(Environment).GetField("os", BindingFlags.Static | BindingFlags.NonPublic);
         object real = osField.GetValue(null);
         var opened = new List<string>();
-        Action<Form> close = null;
-        close = f =>
-        {
-            if (f.GetType().Name != "MessageBoxForm")
-                opened.Add(f.GetType().Name);
-            f.Close();
-            TestEnv.WhenShown(close);
-        };
+        var before = new List<Form>();
+        foreach (Form f in Application.OpenForms)
+            before.Add(f);
         var ui = new Thread(() =>
         {
-            TestEnv.WhenShown(close);
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms)
+                {
+                    if (f.Visible && !before.Contains(f))
+                    {
+                        if (f.GetType().Name != "MessageBoxForm")
+                            opened.Add(f.GetType().Name);
+                        f.Close();
+                        return;
+                    }
+                }
+            };
+            timer.Start();
             try
             {
                 program.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, args);
@@ -175,6 +207,7 @@ public class SetupTests
             {
                 opened.Add(e.InnerException.Message);
             }
+            timer.Dispose();
         });
         ui.SetApartmentState(ApartmentState.STA);
         // Mono picks its window system by the OS version: it is started on the real one first.
@@ -184,6 +217,8 @@ public class SetupTests
         {
             ui.Start();
             ui.Join();
+            // Application.Exit posts its quit to the thread that started the window system: dropped here.
+            Application.DoEvents();
         }
         finally
         {

@@ -197,6 +197,10 @@ namespace Setup
                 string c = "\"" + Path.Combine(Program.AppPath, "setup.cab") + "\" /F:*.* \"" + inspath_textbox.Text.Substring(0,inspath_textbox.Text.Length - 1)  + "\"";
                 cmd.StartInfo.Arguments = c;
                 cmd.Start();
+                // The redirected output is read (and dropped) so that expand.exe never blocks on a
+                // full pipe while this waits for it to exit.
+                cmd.BeginOutputReadLine();
+                cmd.BeginErrorReadLine();
                 cmd.WaitForExit();
                 ins_bw.ReportProgress(40);
                 // An existing DB.db is kept so a reinstall does not wipe store data; only a first
