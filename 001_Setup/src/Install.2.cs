@@ -206,18 +206,20 @@ namespace Setup
     {
         #region レジストリ操作
 
-        public static RegistryKey GetLocalMachineDir(string xpath)
+        public static RegistryKey GetLocalMachineDir(string xpath, bool writable = true)
         {
             RegistryKey rkey = Registry.LocalMachine;
 
-            // Each path segment is opened for writing if present or created if not, so reading a
-            // value also creates any missing keys under HKLM.
+            // Writable, each path segment is opened for writing if present or created if not;
+            // read-only, each is opened for reading and a missing one gives null.
             foreach (string subkey in xpath.Split('\\'))
             {
                 if (IsSubKeyExists(rkey ,subkey))
-                    rkey = rkey.OpenSubKey(subkey, true);
-                else
+                    rkey = rkey.OpenSubKey(subkey, writable);
+                else if (writable)
                     rkey = rkey.CreateSubKey(subkey);
+                else
+                    return null;
             }
 
             return rkey;
@@ -225,7 +227,8 @@ namespace Setup
 
         public static string GetLocalMachineData(string xpath, string key)
         {
-            object ret = GetLocalMachineDir(xpath).GetValue(key);
+            RegistryKey rkey = GetLocalMachineDir(xpath, false);
+            object ret = rkey != null ? rkey.GetValue(key) : null;
 
             if (ret != null)
                 return ret.ToString();

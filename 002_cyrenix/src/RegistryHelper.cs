@@ -10,18 +10,20 @@ namespace cyrenix
     public static class RegistryHelper
     {
         /// <summary>
-        /// Walks a backslash-separated path, creating missing keys, so even a read can create keys;
-        /// every level is opened writable.
+        /// Walks a backslash-separated path. Writable, it creates missing keys and opens every level
+        /// writable; read-only, it opens every level read-only and gives null at a missing key.
         /// </summary>
-        public static RegistryKey GetLocalMachineDir(string xpath)
+        public static RegistryKey GetLocalMachineDir(string xpath, bool writable = true)
         {
             RegistryKey dir = Registry.LocalMachine;
             foreach (string key in xpath.Split('\\'))
             {
                 if (IsSubKeyExists(dir, key))
-                    dir = dir.OpenSubKey(key, true);
-                else
+                    dir = dir.OpenSubKey(key, writable);
+                else if (writable)
                     dir = dir.CreateSubKey(key);
+                else
+                    return null;
             }
             return dir;
         }
@@ -31,7 +33,10 @@ namespace cyrenix
         /// </summary>
         public static String GetLocalMachineData( String xpath, String key )
         {
-          Object val = GetLocalMachineDir(xpath).GetValue(key);
+          RegistryKey dir = GetLocalMachineDir(xpath, false);
+          Object val = dir != null ? dir.GetValue(key) : null;
+          if ( dir != null )
+            dir.Close();
 	  if ( val != null )
 	    return val.ToString();
 	  else
@@ -40,7 +45,9 @@ namespace cyrenix
 
         public static void SetLocalMachineData( String xpath, String key, String value )
         {
-          GetLocalMachineDir(xpath).SetValue(key,value);
+          RegistryKey dir = GetLocalMachineDir(xpath);
+          dir.SetValue(key,value);
+          dir.Close();
         }
             /// <summary>
         /// 指定したサブキーが存在するかどうか(大文字･小文字は区別しない)
