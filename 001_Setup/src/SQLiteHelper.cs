@@ -18,7 +18,7 @@ namespace Setup
         }
         /// <summary>
         /// Runs one statement in its own transaction and returns false with the message in strErr
-        /// on failure; the connection is closed only on the failure path.
+        /// on failure; the connection is closed before returning.
         /// </summary>
         public static bool ExecuteDB(String sql, out String strErr)
         {
@@ -54,6 +54,7 @@ namespace Setup
                 strErr = ex.Message;
                 ret = false;
             }
+            Conn.Close();
             return ret;
         }
         /// <returns>-1=err,0=存在記録なし,1=存在記録有り</returns>
@@ -98,6 +99,7 @@ namespace Setup
                 ret = -1;
                 MessageBox.Show(ex.Message);
             }
+            Conn.Close();
             return ret;
         }
         #endregion
