@@ -18,11 +18,17 @@ namespace cyrenix
             RegistryKey dir = Registry.LocalMachine;
             foreach (string key in xpath.Split('\\'))
             {
+                RegistryKey parent = dir;
                 if (IsSubKeyExists(dir, key))
                     dir = dir.OpenSubKey(key, writable);
                 else if (writable)
                     dir = dir.CreateSubKey(key);
                 else
+                    dir = null;
+                // Each intermediate key is closed once its child is open; HKLM itself stays open.
+                if (parent != Registry.LocalMachine)
+                    parent.Close();
+                if (dir == null)
                     return null;
             }
             return dir;
