@@ -214,11 +214,17 @@ namespace Setup
             // read-only, each is opened for reading and a missing one gives null.
             foreach (string subkey in xpath.Split('\\'))
             {
+                RegistryKey parent = rkey;
                 if (IsSubKeyExists(rkey ,subkey))
                     rkey = rkey.OpenSubKey(subkey, writable);
                 else if (writable)
                     rkey = rkey.CreateSubKey(subkey);
                 else
+                    rkey = null;
+                // Each intermediate key is closed once its child is open; HKLM itself stays open.
+                if (parent != Registry.LocalMachine)
+                    parent.Close();
+                if (rkey == null)
                     return null;
             }
 
@@ -229,6 +235,8 @@ namespace Setup
         {
             RegistryKey rkey = GetLocalMachineDir(xpath, false);
             object ret = rkey != null ? rkey.GetValue(key) : null;
+            if (rkey != null)
+                rkey.Close();
 
             if (ret != null)
                 return ret.ToString();
@@ -238,12 +246,14 @@ namespace Setup
 
         public static void SetLocalMachineData(string xpath, string key, string value)
         {
-            GetLocalMachineDir(xpath).SetValue(key, value);
+            using (RegistryKey rkey = GetLocalMachineDir(xpath))
+                rkey.SetValue(key, value);
         }
 
         public static void SetLocalMachineData(string xpath, string key, int value)
         {
-            GetLocalMachineDir(xpath).SetValue(key, value, RegistryValueKind.DWord);
+            using (RegistryKey rkey = GetLocalMachineDir(xpath))
+                rkey.SetValue(key, value, RegistryValueKind.DWord);
         }
 
         public static bool IsSubKeyExists(RegistryKey key, string subkey)
