@@ -805,7 +805,7 @@ namespace cyrenix
                     int ct = cmd.ExecuteNonQuery();
 
                     // 支払い情報登録
-                    int otturi = int.Parse(this.dbGetSeisanNextIDnum());
+                    int seisan_id = int.Parse(this.dbGetSeisanNextIDnum());
                     int idate = int.Parse(this.dbGetSeisanDateNextIDnum(this.today_));
                     for (int i = 0; i < maxNum; i++)
                     {
@@ -820,7 +820,7 @@ namespace cyrenix
                             " VALUES " + "(@id,@company_code,@shop_code,@uriage_id,@active_date,@date_index,@seisan_houhou,@kingaku,@memo," +
                             "@kaisu,@oturi,@time); ";
                             cmd = new SQLiteCommand(sqlstr, conn);
-                            cmd.Parameters.AddWithValue("@id", otturi.ToString());
+                            cmd.Parameters.AddWithValue("@id", seisan_id.ToString());
                             cmd.Parameters.AddWithValue("@company_code", this.company_code);
                             cmd.Parameters.AddWithValue("@shop_code", this.shop_code);
                             cmd.Parameters.AddWithValue("@uriage_id", this.denpyo_num);
@@ -834,7 +834,7 @@ namespace cyrenix
                             cmd.Parameters.AddWithValue("@kaisu", this.kaiten_kaisu_.ToString());
                             cmd.Parameters.AddWithValue("@oturi", seisan1data[i].oturi.ToString());
                             cmd.Parameters.AddWithValue("@time", time);
-                            otturi = otturi + 1;
+                            seisan_id = seisan_id + 1;
                             idate = idate + 1;
                             ct = cmd.ExecuteNonQuery();
                         }
