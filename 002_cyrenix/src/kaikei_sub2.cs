@@ -506,7 +506,7 @@ namespace cyrenix
                 seisan1data[select_num1].num = select_num1;
                 seisan1data[select_num1].seisan_text = text;
                 seisan1data[select_num1].seisan_houhou = num;
-                seisan1data[select_num1].kingaku = decimal.Parse(azukari_text.Text.Replace(",", "")); ;
+                seisan1data[select_num1].kingaku = decimal.Parse(azukari_text.Text.Replace(",", ""));
                 seisan1data[select_num1].seisan_memo = "";
                 // num is the button number (1 to 12), and it indexes the cash flags that
                 // dbSetSeisanHouhou loaded for that button.
@@ -843,8 +843,8 @@ namespace cyrenix
                     ct = cmd.ExecuteNonQuery();
 
                     // The customer display text is only sent after the commit has succeeded.
-                    string sendtext = "ｵｱｽﾞｶﾘ" + azukari_kei_text.Text.Replace(",", "").ToString().PadLeft(14);
-                    sendtext = sendtext + "ｵﾂﾘ" + oturi_text.Text.Replace(",", "").ToString().PadLeft(17);
+                    string sendtext = "ｵｱｽﾞｶﾘ" + azukari_kei_text.Text.Replace(",", "").PadLeft(14);
+                    sendtext = sendtext + "ｵﾂﾘ" + oturi_text.Text.Replace(",", "").PadLeft(17);
                     util.DispSet(sendtext);
                     // kaikei_end_flg is set to "1" only after a successful commit. getdenpyo_num
                     // relies on this flag.
