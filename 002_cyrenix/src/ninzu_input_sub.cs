@@ -97,7 +97,7 @@ namespace cyrenix
                         // an exception from GetString.
                         reader.Read();
 
-                        String FILEFLG = (reader.GetString(3));
+                        String ninzu_flg = reader.GetString(3);
 
                         // A NULL column comes back as DBNull, and its ToString is an empty string.
                         // That empty caption is what makes fildInit disable the row.
