@@ -306,48 +306,48 @@ namespace cyrenix
                             // Every row's key is added, including rows past the tenth, which get
                             // no button. The first ten keys still line up with buttons 1 to 10.
                             index.Add(sdr.GetInt32(0).ToString());
-                            String DSTS = sdr.GetString(4);
+                            String kokyaku_name = sdr.GetString(4);
                             switch (x)
                             {
                                 case 1:
                                     kokyaku1.Visible = true;
-                                    kokyaku1.Text = DSTS;
+                                    kokyaku1.Text = kokyaku_name;
                                     break;
                                 case 2:
                                     kokyaku2.Visible = true;
-                                    kokyaku2.Text = DSTS;
+                                    kokyaku2.Text = kokyaku_name;
                                     break;
                                 case 3:
                                     kokyaku3.Visible = true;
-                                    kokyaku3.Text = DSTS;
+                                    kokyaku3.Text = kokyaku_name;
                                     break;
                                 case 4:
                                     kokyaku4.Visible = true;
-                                    kokyaku4.Text = DSTS;
+                                    kokyaku4.Text = kokyaku_name;
                                     break;
                                 case 5:
                                     kokyaku5.Visible = true;
-                                    kokyaku5.Text = DSTS;
+                                    kokyaku5.Text = kokyaku_name;
                                     break;
                                 case 6:
                                     kokyaku6.Visible = true;
-                                    kokyaku6.Text = DSTS;
+                                    kokyaku6.Text = kokyaku_name;
                                     break;
                                 case 7:
                                     kokyaku7.Visible = true;
-                                    kokyaku7.Text = DSTS;
+                                    kokyaku7.Text = kokyaku_name;
                                     break;
                                 case 8:
                                     kokyaku8.Visible = true;
-                                    kokyaku8.Text = DSTS;
+                                    kokyaku8.Text = kokyaku_name;
                                     break;
                                 case 9:
                                     kokyaku9.Visible = true;
-                                    kokyaku9.Text = DSTS;
+                                    kokyaku9.Text = kokyaku_name;
                                     break;
                                 case 10:
                                     kokyaku10.Visible = true;
-                                    kokyaku10.Text = DSTS;
+                                    kokyaku10.Text = kokyaku_name;
                                     break;
                             }
                             x++;
