@@ -367,8 +367,9 @@ namespace cyrenix
         }
 
         /// <summary>
-        /// A null result means the number pad was dismissed, and the current value is returned
-        /// unchanged. Text that is not a number makes decimal.Parse throw.
+        /// The number pad gives back its starting value when cancelled, so the current value is
+        /// returned unchanged then; its result is never null. Text that is not a number makes
+        /// decimal.Parse throw.
         /// </summary>
         private decimal input_number(decimal mum)
         {
