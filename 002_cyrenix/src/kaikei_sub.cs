@@ -508,9 +508,7 @@ namespace cyrenix
             List<seisan_list> original = new List<seisan_list>(seisan1data);
             original.RemoveAt(select_num1);
             seisan1data = original.ToArray();
-            // The assignment inside the argument runs first, so the 19-element array is copied
-            // into the new 20-element one.
-            seisan1data.CopyTo(seisan1data = new seisan_list[seisan1data.Length + 1], 0);
+            Array.Resize(ref seisan1data, seisan1data.Length + 1);
             seisan1data[seisan1data.Length - 1].num = 0;
 
             displaySeisa1Listbox();
@@ -525,7 +523,7 @@ namespace cyrenix
             List<seisan_list> original = new List<seisan_list>(seisan2data);
             original.RemoveAt(select_num2);
             seisan2data = original.ToArray();
-            seisan2data.CopyTo(seisan2data = new seisan_list[seisan2data.Length + 1], 0);
+            Array.Resize(ref seisan2data, seisan2data.Length + 1);
             seisan2data[seisan2data.Length - 1].num = 0;
 
             displaySeisa2Listbox();
