@@ -101,7 +101,7 @@ namespace cyrenix {
 							// The price column is read as text and parsed as an int, so a value
 							// with a decimal point or an empty value throws FormatException, and
 							// the rest of the list is not loaded.
-							item_kingaku[item_place_set] = (decimal)int.Parse(reader.GetString(5));
+							item_kingaku[item_place_set] = int.Parse(reader.GetString(5));
 							string name = reader.GetString(4);
 							// Only slots 1 to 15 have a button. Rows that fall past the current
 							// page still fill item_id and item_kingaku but show nothing.
@@ -227,7 +227,7 @@ namespace cyrenix {
 								item_place_set = item_place;
 							}
 							item_id[item_place_set] = reader.GetInt32(0);
-							item_kingaku[item_place_set] = (decimal)int.Parse(reader.GetString(5));
+							item_kingaku[item_place_set] = int.Parse(reader.GetString(5));
 							string name = reader.GetString(4);
 							switch(item_place_set) {
 								case 1://「1」
