@@ -9,22 +9,9 @@ namespace cyrenix
 {
     public partial class Form1 : System.Windows.Forms.Form
     {
-        /// <summary>
-        /// A private const is fixed at compile time and visible only inside this partial class, so
-        /// changing it touches no other type.
-        /// </summary>
         private const int HOJIKIKAN = 183;
-        /// <summary>
-        /// Also a compile-time constant, so every use inside this class sees the same value and it
-        /// cannot be changed while the program runs.
-        /// </summary>
         private const int DEL_TABLE_NUM = 8; // 何世代前まで保存しているか
         private static readonly ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
-        /// <summary>
-        /// These fields are only declared here. Each one stays null until it is created and
-        /// assigned, so any handler that reads a control before then throws a
-        /// NullReferenceException.
-        /// </summary>
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage1;
         private System.Windows.Forms.TabPage tabPage2;
@@ -226,10 +213,6 @@ namespace cyrenix
         private System.Windows.Forms.GroupBox groupBox13;
         private System.Windows.Forms.Button kanri_print_info;
         private System.Windows.Forms.Label user_label;
-        /// <summary>
-        /// Declaring a serial port does not open it. Nothing can be read or written through it
-        /// until it is configured and opened.
-        /// </summary>
         private System.IO.Ports.SerialPort serialPort1;
         private System.Windows.Forms.Label label56;
         private System.Windows.Forms.TextBox kaikei_tax;
@@ -272,10 +255,6 @@ namespace cyrenix
         private System.Windows.Forms.Button kaiten_btn3;
         private System.Windows.Forms.Button kaiten_btn2;
         private System.Windows.Forms.Button kaiten_btn1;
-        /// <summary>
-        /// This list view is a type from the EmbeddedCreations namespace, not the stock Windows
-        /// Forms ListView.
-        /// </summary>
         private EmbeddedCreations.myListView listView1;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.ColumnHeader columnHeader2;
@@ -362,32 +341,16 @@ namespace cyrenix
         private System.Windows.Forms.Label label85;
         private System.Windows.Forms.Button syoubetumeisai_btn;
         private System.Windows.Forms.Label lbl_menu_id;
-        /// <summary>
-        /// A plain int holds only whole numbers and starts at 0 until it is assigned, so any
-        /// fractional amount stored here is lost.
-        /// </summary>
         private int tax;
-        /// <summary>
-        /// Starts as null, not as an empty array, so it must be assigned before its Length or
-        /// elements are read.
-        /// </summary>
         private string[] nyukin_index;
-        /// <summary>
-        /// Holds components that need disposal. It stays null when none are created, which is why
-        /// Dispose checks it before use.
-        /// </summary>
         private System.ComponentModel.IContainer components;
 
         protected override void Dispose(bool disposing)
         {
-            // Managed objects such as the container may be released only when disposing is true,
-            // meaning the call came from Dispose() rather than a finalizer.
             if (disposing && components != null)
             {
                 components.Dispose();
             }
-            // Runs last and whatever the value of disposing, so the base Form releases its window
-            // handle and child controls after the container is gone.
             base.Dispose(disposing);
         }
     }
