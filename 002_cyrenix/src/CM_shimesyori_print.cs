@@ -108,14 +108,14 @@ namespace cyrenix
             catch (Exception ex)
             {
                 // The printer is given back before the error goes to the caller.
-                ApplicationExit();
+                FinishPrint();
                 Console.Write(ex.ToString());
                 throw ex;
             }
 
             // FinishPrint runs whether or not printing succeeded: on an error the catch above
             // runs it before rethrowing.
-            ApplicationExit();
+            FinishPrint();
         }
 
         /// <summary>
@@ -144,13 +144,13 @@ namespace cyrenix
             catch (Exception ex)
             {
                 // The printer is given back before the error goes to the caller.
-                ApplicationExit();
+                FinishPrint();
                 Console.Write(ex.ToString());
                 throw ex;
             }
 
             // FinishPrint runs even when printing fails (in the catch above).
-            ApplicationExit();
+            FinishPrint();
         }
 
 
@@ -562,7 +562,7 @@ namespace cyrenix
 
         }
 
-        public void ApplicationExit()
+        public void FinishPrint()
         {
             printobj.FinishPrint();
         }
