@@ -20,7 +20,7 @@ namespace cyrenix
         private string today_ = "";
         private string uriage_id_ = "";
 
-        private ArrayList listBox1 = new ArrayList();
+        private ArrayList receiptList = new ArrayList();
 
         // DB項目格納用
         private string company_code = "";
@@ -86,7 +86,7 @@ namespace cyrenix
         /// </summary>
         public void execPrint()
         {
-            kaiten_kingaku_list_SelectedIndexChanged();
+            makeReceiptList();
 
             // 印刷の実行
             try
@@ -97,7 +97,7 @@ namespace cyrenix
                 }
                 printobj.outputPrint(print_text1 + "\n\n");
                 printobj.outputPrint(print_text2 + "\n");
-                foreach (string ele in listBox1)
+                foreach (string ele in receiptList)
                 {
                     printobj.outputPrint(ele + "\n");
                 }
@@ -250,11 +250,11 @@ namespace cyrenix
 
 
 
-        private void kaiten_kingaku_list_SelectedIndexChanged()
+        private void makeReceiptList()
         {
             // A new list is made on each call, so a repeated print does not add to the previous
             // receipt's lines.
-            listBox1 = new ArrayList();
+            receiptList = new ArrayList();
 
             // 売上情報取得
             readUriageRead();
@@ -265,8 +265,8 @@ namespace cyrenix
             string day = time.Substring(6, 2);
             string hour = time.Substring(8, 2);
             string min = time.Substring(10, 2);
-            listBox1.Add("日時  " + year + "年 " + month + "月 " + day + " 日  " + hour + "時  " + min + "分");
-            listBox1.Add("");
+            receiptList.Add("日時  " + year + "年 " + month + "月 " + day + " 日  " + hour + "時  " + min + "分");
+            receiptList.Add("");
 
             // 売上詳細（メニュー、数量）を表示
             readUriageMeisaiRead();
@@ -340,7 +340,7 @@ namespace cyrenix
          * */
         private void readUriageMeisaiRead()
         {
-            listBox1.Add("");
+            receiptList.Add("");
             using (var cn = new SQLiteConnection("Data Source=" + ConfigurationManager.AppSettings["DBFILE"]))
             using (var cmd = cn.CreateCommand())
             {
@@ -392,13 +392,13 @@ namespace cyrenix
                         // For example, "ラーメン x 2" is 12 bytes, so a price of 800 is padded to 28
                         // bytes.
                         item_meisai = item_name + " x " + item_cnt + str_i_k.PadLeft(40 - i_k_cnt) + "円";
-                        listBox1.Add(item_meisai);
+                        receiptList.Add(item_meisai);
                     }
 
                     // DataReaderを解放します。
                     dataReader.Close();
 
-                    listBox1.Add("------------------------------------------");
+                    receiptList.Add("------------------------------------------");
                     cn.Close();
 
                 }
@@ -466,12 +466,12 @@ namespace cyrenix
                         int pl = sjisEnc.GetByteCount(name);
                         seisan_text = name + mony.PadLeft(40 - pl) + "円";
 
-                        listBox1.Add(seisan_text);
+                        receiptList.Add(seisan_text);
                     }
 
                     // DataReaderを解放します。
                     dataReader.Close();
-                    listBox1.Add("------------------------------------------");
+                    receiptList.Add("------------------------------------------");
                     cn.Close();
                 }
                 catch (Exception ex)
@@ -492,7 +492,7 @@ namespace cyrenix
             mony = String.Format("{0:#,0}", zzz);
             k_pl = sjisEnc.GetByteCount(kin_text);
             kin_text += mony.PadLeft(40 - k_pl);
-            listBox1.Add(kin_text + "円");
+            receiptList.Add(kin_text + "円");
 
             kin_text = "お釣り";
             // The change comes from the sale's stored oturi, not from the payments minus the
@@ -500,7 +500,7 @@ namespace cyrenix
             mony = String.Format("{0:#,0}", oturi);
             k_pl = sjisEnc.GetByteCount(kin_text);
             kin_text += mony.PadLeft(40 - k_pl);
-            listBox1.Add(kin_text + "円");
+            receiptList.Add(kin_text + "円");
 
 
         }
@@ -521,7 +521,7 @@ namespace cyrenix
             str_kin = String.Format("{0:#,0}", kingaku);
             i = sjisEnc.GetByteCount(gou_kei);
             gou_kei += str_kin.PadLeft(40 - i);
-            listBox1.Add(gou_kei + "円");
+            receiptList.Add(gou_kei + "円");
 
             gou_kei = "内消費税";
             str_kin = String.Format("{0:#,0}", tax);
@@ -530,7 +530,7 @@ namespace cyrenix
             // bytes. "内消費税" is 8 bytes, so the amount is padded to 30, and 1 + 8 + 30 + 2 for "円"
             // + 1 gives 42, the same width as the other rows.
             gou_kei += str_kin.PadLeft(38 - i);
-            listBox1.Add("(" + gou_kei + "円)");
+            receiptList.Add("(" + gou_kei + "円)");
 
             gou_kei = "割引";
             // Discounts are stored as positive amounts and printed negated, so 100 shows as
@@ -538,17 +538,17 @@ namespace cyrenix
             str_kin = String.Format("{0:#,0}", waribiki * -1);
             i = sjisEnc.GetByteCount(gou_kei);
             gou_kei += str_kin.PadLeft(40 - i);
-            listBox1.Add(gou_kei + "円");
+            receiptList.Add(gou_kei + "円");
 
 
             gou_kei = "値引";
             str_kin = String.Format("{0:#,0}", nebiki * -1);
             i = sjisEnc.GetByteCount(gou_kei);
             gou_kei += str_kin.PadLeft(40 - i);
-            listBox1.Add(gou_kei + "円");
+            receiptList.Add(gou_kei + "円");
 
 
-            listBox1.Add("- - - - - - - - - - - - - - - - - - - - - ");
+            receiptList.Add("- - - - - - - - - - - - - - - - - - - - - ");
 
             gou_kei = "合計";
             // The total is the subtotal minus both discounts, matching the negated rows above. For
@@ -556,9 +556,9 @@ namespace cyrenix
             str_kin = String.Format("{0:#,0}", kingaku - waribiki - nebiki);
             i = sjisEnc.GetByteCount(gou_kei);
             gou_kei += str_kin.PadLeft(40 - i);
-            listBox1.Add(gou_kei + "円");
+            receiptList.Add(gou_kei + "円");
 
-            listBox1.Add("------------------------------------------");
+            receiptList.Add("------------------------------------------");
 
         }
 
