@@ -417,7 +417,7 @@ namespace cyrenix
 
         private void readSeisanRead()
         {
-            decimal zzz = 0;
+            decimal azukari_kei = 0;
             string mony = "";
             string seisan_text = "";
             System.Text.Encoding sjisEnc = System.Text.Encoding.GetEncoding("Shift_JIS");
@@ -457,9 +457,9 @@ namespace cyrenix
 
                         string name = dataReader.GetString(0);
                         decimal kingaku_s = decimal.Parse(dataReader.GetString(1));
-                        // zzz sums every payment row for this sale, and that sum is printed below
+                        // azukari_kei sums every payment row for this sale, and that sum is printed below
                         // as "お預かり計".
-                        zzz = zzz + kingaku_s;
+                        azukari_kei = azukari_kei + kingaku_s;
                         mony = String.Format("{0:#,0}", kingaku_s);
 
                         name = "お預かり " + name;
@@ -489,7 +489,7 @@ namespace cyrenix
             // These two rows are added after the payment rows have been read, so they come last on
             // the receipt.
             kin_text = "お預かり計";
-            mony = String.Format("{0:#,0}", zzz);
+            mony = String.Format("{0:#,0}", azukari_kei);
             k_pl = sjisEnc.GetByteCount(kin_text);
             kin_text += mony.PadLeft(40 - k_pl);
             receiptList.Add(kin_text + "円");
@@ -705,7 +705,7 @@ namespace cyrenix
                 cmd.Parameters.AddWithValue("@kaisu", kaisu_.ToString().Trim());
                 cmd.Parameters.AddWithValue("@active_date", today_);
                 int i = 0;
-                int zz = 0;
+                int item_cnt_kei = 0;
                 try
                 {
                     dataReader = cmd.ExecuteReader();
@@ -724,7 +724,7 @@ namespace cyrenix
                         int i_k_cnt = sjisEnc.GetByteCount(item_name + " x " + item_cnt);
                         shouhin_meisai = item_name + " x " + item_cnt + str_i_k.PadLeft(40 - i_k_cnt) + "円";
                         list.Add(shouhin_meisai);
-                        zz += item_cnt;
+                        item_cnt_kei += item_cnt;
                         i++;
                     }
                     // add
@@ -735,7 +735,7 @@ namespace cyrenix
                     int slw = sjisEnc.GetByteCount(str_tenpo + "個");
                     // The same 42-byte layout as the other count rows. "売上商品個数個" is 14 bytes, so
                     // the total quantity is padded to 28.
-                    shouhin_meisai = str_tenpo + String.Format("{0:#,0}", zz).PadLeft(42 - slw) + "個";
+                    shouhin_meisai = str_tenpo + String.Format("{0:#,0}", item_cnt_kei).PadLeft(42 - slw) + "個";
 
                     // add
                     list.Add(shouhin_meisai);
