@@ -880,7 +880,7 @@ namespace cyrenix
             {
                 cn.Open();
                 SQLiteDataReader dataReader;
-                string nyuukin_meisai = "";
+                string shukin_meisai = "";
 
                 cmd.CommandText = "SELECT" +
                     "    TNI.id " +
@@ -947,9 +947,9 @@ namespace cyrenix
                         }
 
                         int pl = sjisEnc.GetByteCount(md + " " + item_name);
-                        nyuukin_meisai = md + " " + item_name + str_i_k.PadLeft(40 - pl) + "円";
+                        shukin_meisai = md + " " + item_name + str_i_k.PadLeft(40 - pl) + "円";
 
-                        list.Add(nyuukin_meisai);
+                        list.Add(shukin_meisai);
                         i++;
                     }
 
@@ -960,9 +960,9 @@ namespace cyrenix
                     // 出金回数
                     string str_u = "出金回数";
                     int slw = sjisEnc.GetByteCount(str_u + "回");
-                    nyuukin_meisai = str_u + String.Format("{0:#,0}", i).PadLeft(42 - slw) + "回";
+                    shukin_meisai = str_u + String.Format("{0:#,0}", i).PadLeft(42 - slw) + "回";
                     // add
-                    list.Add(nyuukin_meisai);
+                    list.Add(shukin_meisai);
 
                     // DataReaderを解放します。
                     dataReader.Close();
@@ -994,7 +994,7 @@ namespace cyrenix
             {
                 cn.Open();
                 SQLiteDataReader dataReader;
-                string nyuukin_meisai = "";
+                string kinsyu_meisai = "";
                 cmd.CommandText = "SELECT " +
                 "id" +
                 ",company_code" +
@@ -1027,7 +1027,7 @@ namespace cyrenix
 
                     System.Text.Encoding sjisEnc = System.Text.Encoding.GetEncoding("Shift_JIS");
 
-                    string time = "";
+                    string kinsyu_text = "";
                     string suu = "";
                     string name = "";
                     int pl = 0;
@@ -1048,12 +1048,12 @@ namespace cyrenix
 
                         // PadRight fixes the face value and the count at 5 characters each, so the
                         // columns stay aligned for values up to five digits.
-                        time = name.PadRight(5) + " X " + suu.PadRight(5);
-                        nyuukin_meisai = String.Format("{0:#,0}", decimal.Parse(name) * decimal.Parse(suu));
-                        pl = sjisEnc.GetByteCount(time);
-                        time = time + nyuukin_meisai.PadLeft(40 - pl);
+                        kinsyu_text = name.PadRight(5) + " X " + suu.PadRight(5);
+                        kinsyu_meisai = String.Format("{0:#,0}", decimal.Parse(name) * decimal.Parse(suu));
+                        pl = sjisEnc.GetByteCount(kinsyu_text);
+                        kinsyu_text = kinsyu_text + kinsyu_meisai.PadLeft(40 - pl);
 
-                        list.Add(time + "円");
+                        list.Add(kinsyu_text + "円");
                         gaku += decimal.Parse(name) * decimal.Parse(suu);
 
                     }
@@ -1064,12 +1064,12 @@ namespace cyrenix
                     // add
                     list.Add("- - - - - - - - - - - - - - - - - - - - - ");
 
-                    time = "合計";
+                    kinsyu_text = "合計";
                     // The "円" is counted into the label's bytes and then appended, so the line
                     // ends at 42 bytes, like the count rows.
-                    int p = sjisEnc.GetByteCount(time + "円");
-                    nyuukin_meisai = time + String.Format("{0:#,0}", gaku).PadLeft(42 - p) + "円";
-                    list.Add(nyuukin_meisai);
+                    int p = sjisEnc.GetByteCount(kinsyu_text + "円");
+                    kinsyu_meisai = kinsyu_text + String.Format("{0:#,0}", gaku).PadLeft(42 - p) + "円";
+                    list.Add(kinsyu_meisai);
                     cn.Close();
 
                 }
