@@ -70,11 +70,11 @@ namespace cyrenix
 	    requestStream.Position = 0;
 	    // The whole body is copied into one array, so memory use is about twice the size of the
 	    // added files.
-	    byte[] test = new byte[requestStream.Length];
-	    requestStream.Read(test, 0, test.Length);
+	    byte[] bodyBytes = new byte[requestStream.Length];
+	    requestStream.Read(bodyBytes, 0, bodyBytes.Length);
 	    requestStream.Close();
 
-	    requestbody.Write(test, 0, test.Length);
+	    requestbody.Write(bodyBytes, 0, bodyBytes.Length);
 	    requestbody.Close();
 
 	    HttpWebResponse response = (HttpWebResponse)request.GetResponse();
@@ -107,11 +107,11 @@ namespace cyrenix
 
 	    Stream requestbody = request.GetRequestStream();
 	    requestStream.Position = 0;
-	    byte[] test = new byte[requestStream.Length];
-	    requestStream.Read(test, 0, test.Length);
+	    byte[] bodyBytes = new byte[requestStream.Length];
+	    requestStream.Read(bodyBytes, 0, bodyBytes.Length);
 	    requestStream.Close();
 
-	    requestbody.Write(test, 0, test.Length);
+	    requestbody.Write(bodyBytes, 0, bodyBytes.Length);
 	    requestbody.Close();
 
 	    response = (HttpWebResponse)request.GetResponse();
