@@ -16,9 +16,9 @@ namespace cyrenix
 	private const string boundary = "====IREJIRFC2045====";
 	/// <summary>
 	/// Field part with its own leading boundary line, so addField needs no separate beginBoundary
-	/// write; the literal must stay equal to the boundary constant.
+	/// write.
 	/// </summary>
-	private const string stringKeyHeader = "--====IREJIRFC2045====\r\nContent-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}\r\n";
+	private const string stringKeyHeader = "--" + boundary + "\r\nContent-Disposition: form-data; name=\"{0}\"\r\n\r\n{1}\r\n";
 	private const string filePartHeader =
 	    "Content-Disposition: form-data; name=\"{0}\"; filename=\"{1}\"\r\n" +
 	     "Content-Type: application/octet-stream\r\n\r\n";
