@@ -29,9 +29,9 @@ namespace cyrenix{
                 sql = string.Format(TRUNCATE_SQL, name);
                 ss.appendLog_crossThread(sql);
                 Synchronize.logger.Debug("実行SQL["+sql+"]");
-                SQLiteCommand comm_del = new SQLiteCommand(sql, conn);
-                int i = comm_del.ExecuteNonQuery();
-                comm_del.Dispose();
+                SQLiteCommand comm = new SQLiteCommand(sql, conn);
+                int i = comm.ExecuteNonQuery();
+                comm.Dispose();
                 if(i < 0){
                     throw new Exception("実行結果の件数が０以下！");
                 }
@@ -79,9 +79,9 @@ namespace cyrenix{
                     );
                     ss.appendLog_crossThread(sql);
                     Synchronize.logger.Debug("実行SQL["+sql+"]");
-                    comm_del = new SQLiteCommand(sql, conn);
-                    i = comm_del.ExecuteNonQuery();
-                    comm_del.Dispose();
+                    comm = new SQLiteCommand(sql, conn);
+                    i = comm.ExecuteNonQuery();
+                    comm.Dispose();
                     if(i < 0){
                         throw new Exception("実行結果の件数が０以下！");
                     }
