@@ -95,7 +95,7 @@ namespace cyrenix
             }
 
             var config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
-            bool bool_config = false;
+            bool config_changed = false;
 
             // A null value means the ini has no entry, and in that case the config value is left
             // as it is.
@@ -112,7 +112,7 @@ namespace cyrenix
                 if (val + "DB.db" != config.AppSettings.Settings["DBFILE"].Value)
                 {
                     config.AppSettings.Settings["DBFILE"].Value = val + "DB.db";
-                    bool_config = true;
+                    config_changed = true;
                 }
             }
 
@@ -122,7 +122,7 @@ namespace cyrenix
                 if (val != config.AppSettings.Settings["DISPPORT"].Value)
                 {
                     config.AppSettings.Settings["DISPPORT"].Value = val;
-                    bool_config = true;
+                    config_changed = true;
                 }
             }
 
@@ -132,14 +132,14 @@ namespace cyrenix
                 if (val != config.AppSettings.Settings["DROWERCOMPORT"].Value)
                 {
                     config.AppSettings.Settings["DROWERCOMPORT"].Value = val;
-                    bool_config = true;
+                    config_changed = true;
                 }
             }
 
             // Changed settings are saved and the program restarts. Without the restart,
             // ConfigurationManager.AppSettings in this process would keep the old values, and the
             // screens would open the old database and ports.
-            if (bool_config == true)
+            if (config_changed == true)
             {
 
                 // 変更
