@@ -15,7 +15,7 @@ namespace cyrenix
     /// </summary>
     internal class CM_shimesyori_print
     {
-        private int kaisu_ = new int();
+        private int kaisu_ = 0;
         private CM_print printobj = new CM_print();
         private string today_ = "";
         private string uriage_id_ = "";
