@@ -231,7 +231,7 @@ namespace cyrenix
 
                     bool success = false;
                     String current_table = "初期化";
-                    String update_table = "";
+                    String current_row = "";
                     String update_err = "";
                     string tax_rate= "";
 
@@ -270,7 +270,7 @@ namespace cyrenix
                                     else
                                         tax_rate = root.tables[i].rows[0].cell[0].value;
                                 } else {
-                                    root.tables[i].sync(cn, ref update_table, this);
+                                    root.tables[i].sync(cn, ref current_row, this);
                                 }
                             }
 
@@ -379,7 +379,7 @@ namespace cyrenix
                         this.DialogResult = DialogResult.OK;
                     } else {
                         updateProgress_crossThread("開店同期化失敗、更新をロールバックしました。(テーブル："
-                                    + current_table + ";" + update_table + ")" + update_err, 0);
+                                    + current_table + ";" + current_row + ")" + update_err, 0);
                         resetSyncBtn();
                     }
                 }
