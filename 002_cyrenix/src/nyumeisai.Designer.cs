@@ -115,7 +115,7 @@ namespace cyrenix
             this.dataGridView1.Location = new System.Drawing.Point(22, 90);
             this.dataGridView1.Margin = new System.Windows.Forms.Padding(5);
             this.dataGridView1.Name = "dataGridView1";
-            // 21 before: Mono keeps the rows at this height, where a line of Japanese text did not fit and was not drawn.
+            // Mono keeps the rows at this height, so it must fit a line of Japanese text, or the text is not drawn.
             this.dataGridView1.RowTemplate.Height = 36;
             this.dataGridView1.Size = new System.Drawing.Size(578, 532);
             this.dataGridView1.TabIndex = 8;
