@@ -320,18 +320,18 @@ namespace cyrenix
                     int nextId = (maxId is DBNull ? 0 : Convert.ToInt32(maxId)) + 1;
 
                     //削除
-                    string dataSource = "delete FROM M_KAMOKU WHERE company_code = @company_code AND shop_code = @shop_code; ";
-                    command = new SQLiteCommand(dataSource, db);
+                    string sql = "delete FROM M_KAMOKU WHERE company_code = @company_code AND shop_code = @shop_code; ";
+                    command = new SQLiteCommand(sql, db);
                     command.Parameters.AddWithValue("@company_code", company_code);
                     command.Parameters.AddWithValue("@shop_code", shop_code);
                     int result = command.ExecuteNonQuery();
 
                     //科目情報更新
                     //データテーブルのカウント
-                    int test =dataGridView1.RowCount;
+                    int rowCount =dataGridView1.RowCount;
                     
 					//1件ずつに更新かける
-					for (int i = 0; i < test; i ++){
+					for (int i = 0; i < rowCount; i ++){
 						
 						string idcnt = "";
 						if(object.Equals(dataGridView1.Rows[i].Cells[0].Value, null)){
@@ -345,9 +345,9 @@ namespace cyrenix
 							continue;
 						}
 						
-						dataSource = " INSERT INTO [M_KAMOKU] ([id],[company_code],[shop_code],[name],[kamoku_code],[zei_flg],[memo],[del_flg] ) VALUES ("
+						sql = " INSERT INTO [M_KAMOKU] ([id],[company_code],[shop_code],[name],[kamoku_code],[zei_flg],[memo],[del_flg] ) VALUES ("
 							+ "@id,@company_code,@shop_code,@name,@kamoku_code,@zei_flg,@memo,@del_flg); ";
-						command = new SQLiteCommand(dataSource, db);
+						command = new SQLiteCommand(sql, db);
 						command.Parameters.AddWithValue("@id", idcnt);//id
 						command.Parameters.AddWithValue("@company_code", company_code);//company_code
 						command.Parameters.AddWithValue("@shop_code", shop_code);//shop_code
