@@ -135,7 +135,7 @@ namespace cyrenix
         }
 
         private System.ComponentModel.IContainer components = null;
-        private string comPort = null;
+        private string drawerPort = null;
         private string dispPort = null;
 
         public PortSetting()
@@ -159,7 +159,7 @@ namespace cyrenix
 
             dispPort = ih.getValueString("COMPORT", "DISP");
             dispport_select.Items.Clear();
-            comPort = ih.getValueString("COMPORT", "DRAWER");
+            drawerPort = ih.getValueString("COMPORT", "DRAWER");
             drawerport_select.Items.Clear();
             
             string[] PortNames = SerialPort.GetPortNames();
@@ -177,7 +177,7 @@ namespace cyrenix
                     // Empty saved values never match, so they leave the selection to the fallback
                     // below.
                     if (dispPort != null && dispPort != "" && dispPort == portName) dispport_select.SelectedItem = portName;
-                    if (comPort != null && comPort != "" && comPort == portName) drawerport_select.SelectedItem = portName;
+                    if (drawerPort != null && drawerPort != "" && drawerPort == portName) drawerport_select.SelectedItem = portName;
                 }
             }
             else
