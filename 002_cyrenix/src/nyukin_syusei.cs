@@ -273,7 +273,7 @@ namespace cyrenix
 			String      sql = "delete FROM TRN_NYUKIN_INFO WHERE id = @id; ";
 			command = new SQLiteCommand(sql, conn);
 			command.Parameters.AddWithValue("@id", edit_id);
-			int insertcount = command.ExecuteNonQuery();
+			int deletecount = command.ExecuteNonQuery();
 		    }
 
 		    // コミット発行
@@ -360,7 +360,7 @@ namespace cyrenix
 			command.Parameters.AddWithValue("@id", Convert.ToString(dataGridView1.Rows[i].Cells[6].Value));
 			command.Parameters.AddWithValue("@company_code", company_code);
 			command.Parameters.AddWithValue("@shop_code", shop_code);
-			int insertcount = command.ExecuteNonQuery();
+			int updatecount = command.ExecuteNonQuery();
 		    }
 		    // コミット発行
 		    command = new SQLiteCommand("commit", conn);
