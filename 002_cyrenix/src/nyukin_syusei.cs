@@ -143,7 +143,7 @@ namespace cyrenix
 	    cmbCol.ValueMember  = "Value";
 	    cmbCol.DisplayMember= "Display";
 	    // The combo replaces the text column "houhou" at the same index, keeping cell 3 as the
-	    // payment method that update_Click reads.
+	    // deposit method that update_Click reads.
 	    dataGridView1.Columns.Insert(dataGridView1.Columns["houhou"].Index, cmbCol);
 	    dataGridView1.Columns.Remove("houhou");
 	    cmbCol.Name = "集金方法";
