@@ -129,7 +129,7 @@ namespace cyrenix
                     // list.
                     string sql = "delete FROM M_WEATHER; ";
                     cmd = new SQLiteCommand(sql, cn);
-                    int ret2 = cmd.ExecuteNonQuery();
+                    int result = cmd.ExecuteNonQuery();
 
                     int rows = dataGridView1.RowCount;
                     // Row 0 is the fixed "(新規)" placeholder with id -1, so the loop starts at 1
@@ -152,7 +152,7 @@ namespace cyrenix
                         cmd.Parameters.AddWithValue("@id", Convert.ToString(dataGridView1.Rows[i].Cells[0].Value));
                         cmd.Parameters.AddWithValue("@disp_num", i.ToString());
                         cmd.Parameters.AddWithValue("@name", Convert.ToString(dataGridView1.Rows[i].Cells[2].Value));
-                        ret2 = cmd.ExecuteNonQuery();
+                        result = cmd.ExecuteNonQuery();
                     }
 
                     cmd = new SQLiteCommand("commit", cn); ;
