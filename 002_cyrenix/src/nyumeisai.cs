@@ -418,8 +418,6 @@ namespace cyrenix
 
                 int row = ROW_OFFSET;
 
-                CM_util cu = new CM_util();
-
                 //シートへデータを出力
                 foreach (DataRow dr in dt.Rows)
                 {
