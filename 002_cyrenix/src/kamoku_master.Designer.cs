@@ -286,11 +286,11 @@ namespace cyrenix
 		
 		private void line_add_Click(object sender, System.EventArgs e)
 		{
-			int loopcount = dataGridView1.RowCount;
+			int index = dataGridView1.RowCount;
 			dataGridView1.Rows.Add();
 
-			dataGridView1.Rows[loopcount].Cells[5].Value = 0;
-			dataGridView1.Rows[loopcount].Cells[7].Value = 0;
+			dataGridView1.Rows[index].Cells[5].Value = 0;
+			dataGridView1.Rows[index].Cells[7].Value = 0;
 		}
 		
 		private void close_btn_Click(object sender, System.EventArgs e)
