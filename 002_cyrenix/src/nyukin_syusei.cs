@@ -43,7 +43,7 @@ namespace cyrenix
 	    dataGridView1.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
 
 	    dbShopBaseReadt();
-	    syouhinmenuItemListGet();
+	    nyukinHouhouListGet();
 	    // Set after the method column is swapped in: Mono cannot size the new column while adding it.
 	    dataGridView1.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
 	    selectMeisai();
@@ -90,7 +90,7 @@ namespace cyrenix
 	/// <summary>
 	/// Adds columns to houhoutable, so running this twice throws on duplicate column names.
 	/// </summary>
-	private void syouhinmenuItemListGet()
+	private void nyukinHouhouListGet()
 	{
 	    houhoutable.Columns.Add("Display" , typeof(string));
 	    houhoutable.Columns.Add("Value"   , typeof(string));
