@@ -123,7 +123,7 @@ namespace cyrenix
                     // This is read on a separate connection before the delete, so numbering
                     // continues past the largest id still stored. For example, with ids 1, 2 and 5
                     // stored, two new rows get 6 and 7.
-                    int seisanid = int.Parse(this.dbGetSeisanNextIDnum());
+                    int weatherid = int.Parse(this.dbGetWeatherNextIDnum());
                     // The whole table is replaced: every row is deleted, then the grid's rows are
                     // inserted again. If any step throws, the rollback below restores the previous
                     // list.
@@ -143,8 +143,8 @@ namespace cyrenix
                         // cell so the insert below uses it.
                         if (dataGridView1.Rows[i].Cells[0].Value == null)
                         {
-                            dataGridView1.Rows[i].Cells[0].Value = seisanid.ToString();
-                            seisanid++;
+                            dataGridView1.Rows[i].Cells[0].Value = weatherid.ToString();
+                            weatherid++;
                         }
 
                         sql = " INSERT INTO [M_WEATHER] ([id],[DISP_NUM],[NAME]) VALUES (@id, @disp_num, @name); ";
@@ -260,9 +260,9 @@ namespace cyrenix
 
         }
 
-        private string dbGetSeisanNextIDnum()
+        private string dbGetWeatherNextIDnum()
         {
-            int seisanid = 0;
+            int weatherid = 0;
             using (SQLiteConnection cn = new SQLiteConnection("Data Source=" + ConfigurationManager.AppSettings["DBFILE"]))
             {
                 using (SQLiteCommand cmd = cn.CreateCommand())
@@ -279,12 +279,12 @@ namespace cyrenix
 
                         if (dr.IsDBNull(0))
                         {
-                            seisanid = 0;
+                            weatherid = 0;
 
                         }
                         else
                         {
-                            seisanid = int.Parse((dr.GetValue(0) ?? "0").ToString());
+                            weatherid = int.Parse((dr.GetValue(0) ?? "0").ToString());
 
                         }
                         dr.Close();
@@ -303,7 +303,7 @@ namespace cyrenix
                 }
             }
             // An empty table (max is NULL) gives 1 as the first id.
-            return (seisanid + 1).ToString();
+            return (weatherid + 1).ToString();
         }
 
         private void dataGridView1_CellClick(object sender, DataGridViewCellEventArgs e)
