@@ -197,7 +197,7 @@ namespace cyrenix
 					// ----------------------------------------------------
 					try {
 							// 採番予定番号を取得
-							int next_num = int.Parse( dbGetSeisanNextIDnum() );
+							int next_num = int.Parse( dbGetShukinNextIDnum() );
 
 							//消しておく
 							String sql="delete FROM M_SHUKIN_HOUHOU WHERE company_code = @company_code AND shop_code = @shop_code; " ;
@@ -276,7 +276,7 @@ namespace cyrenix
 				}
 			}
 		}
-		private string dbGetSeisanNextIDnum()
+		private string dbGetShukinNextIDnum()
 		{
 			int now_num = 0;
 			// データベースに対して処理を行う場所（マクロみたいなやつ）。
