@@ -194,8 +194,7 @@ namespace Setup
                 // expand.exe is given the target without its trailing backslash, because a
                 // backslash right before the closing quote would escape the quote. Example:
                 // "C:\welletro\reji\" becomes "C:\welletro\reji".
-                string c = "\"" + Path.Combine(Program.AppPath, "setup.cab") + "\" /F:*.* \"" + inspath_textbox.Text.Substring(0,inspath_textbox.Text.Length - 1)  + "\"";
-                cmd.StartInfo.Arguments = c;
+                cmd.StartInfo.Arguments = "\"" + Path.Combine(Program.AppPath, "setup.cab") + "\" /F:*.* \"" + inspath_textbox.Text.Substring(0,inspath_textbox.Text.Length - 1)  + "\"";
                 cmd.Start();
                 // The redirected output is read (and dropped) so that expand.exe never blocks on a
                 // full pipe while this waits for it to exit.
@@ -366,10 +365,10 @@ namespace Setup
                 // the earlier install.
                 if (args.Length > 0)
                 {
-                    if (System.IO.File.Exists(args[0].ToString().Trim()))
+                    if (System.IO.File.Exists(args[0].Trim()))
                     {
                         uninstall_ini = true;
-                        uninstallIniFile = args[0].ToString().Trim();
+                        uninstallIniFile = args[0].Trim();
                     }
                 }
                 if (null!=Program.Registry_UninstallKey && Program.Registry_UninstallKey!="")
@@ -462,7 +461,7 @@ namespace Setup
                 }
                 // The server address from app settings replaces the designer default; a missing
                 // setting gives null, and EndsWith then throws into the catch below.
-                server_textbox.Text = (String)ConfigurationManager.AppSettings["server"];
+                server_textbox.Text = ConfigurationManager.AppSettings["server"];
                 if (!server_textbox.Text.EndsWith("/"))
                     server_textbox.Text += "/";
             }
