@@ -246,19 +246,19 @@ namespace Setup
                 }
                 string ireji_path = inspath_textbox.Text + "cyrenix.exe";
                 string update_setup_path = inspath_textbox.Text + "update\\setup.exe";
-                bool ret2 = ShortcutHelper.CreateShortCut(ireji_path, "", Program.DesktopLink, inspath_textbox.Text);
-                if (ret2!=true)
+                bool created = ShortcutHelper.CreateShortCut(ireji_path, "", Program.DesktopLink, inspath_textbox.Text);
+                if (created!=true)
                 {
                     throw new Exception("デスクトップへショートカットの作成が失敗しました！");
                 }
-                ret2 = ShortcutHelper.CreateShortCut(ireji_path, "", Program.ExeLink, inspath_textbox.Text);
-                if (ret2 != true)
+                created = ShortcutHelper.CreateShortCut(ireji_path, "", Program.ExeLink, inspath_textbox.Text);
+                if (created != true)
                 {
                     throw new Exception("スタートメニューへショートカットの作成が失敗しました！");
                 }
                 // The uninstall shortcut points at the copied setup.exe with /uninstall.
-                ret2 = ShortcutHelper.CreateShortCut(update_setup_path, "/uninstall", Program.UninstallLink, inspath_textbox.Text);
-                if (ret2 != true)
+                created = ShortcutHelper.CreateShortCut(update_setup_path, "/uninstall", Program.UninstallLink, inspath_textbox.Text);
+                if (created != true)
                 {
                     throw new Exception("スタートメニューへショートカット（アンインストール）の作成が失敗しました！");
                 }
