@@ -52,9 +52,8 @@ namespace Setup
                 return;
             }
 
-            // This is the Documents folder, despite the name; the delete script is written and run
-            // from here.
-            string desktopPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+            // The delete script is written to and run from the Documents folder.
+            string documentsPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
 
             //プログラムが実行中、強制終了する
             Process[] ps = Process.GetProcessesByName("cyrenix");
@@ -157,11 +156,11 @@ namespace Setup
 
                 MessageBox.Show("アンインストール完了しました。");
 
-                if (File.Exists(desktopPath + @"\unins_welletro.bat"))
+                if (File.Exists(documentsPath + @"\unins_welletro.bat"))
                 {
                     Process p = new Process();
                     p.StartInfo.FileName = "cmd.exe";
-                    p.StartInfo.Arguments = "/c \"" + desktopPath + @"\unins_welletro.bat" + "\"";
+                    p.StartInfo.Arguments = "/c \"" + documentsPath + @"\unins_welletro.bat" + "\"";
                     p.StartInfo.UseShellExecute = false;
                     p.StartInfo.CreateNoWindow = true;
                     // The script is started before exit and waits about two seconds with ping, so
@@ -205,11 +204,11 @@ namespace Setup
             {
                 if (inspath != null && inspath != "" && Directory.Exists(inspath))
                 {
-                    string desktopPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
+                    string documentsPath = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
                     // Drops the last character of each path, expecting a trailing backslash. The
                     // script deletes the DB folder, the install folder and finally itself.
-                    string commandStr = "@echo off\r\nping -n 3 127.0.0.1\r\nrd /s /q \"" + dbpath.Substring(0, dbpath.Length - 1) + "\"\r\nrd /s /q \"" + inspath.Substring(0, inspath.Length - 1) + "\"\r\ndel /s /q /f \"" + desktopPath + "\\unins_welletro.bat\"\r\nexit\r\n";
-                    File.WriteAllText(desktopPath + @"\unins_welletro.bat", commandStr);
+                    string commandStr = "@echo off\r\nping -n 3 127.0.0.1\r\nrd /s /q \"" + dbpath.Substring(0, dbpath.Length - 1) + "\"\r\nrd /s /q \"" + inspath.Substring(0, inspath.Length - 1) + "\"\r\ndel /s /q /f \"" + documentsPath + "\\unins_welletro.bat\"\r\nexit\r\n";
+                    File.WriteAllText(documentsPath + @"\unins_welletro.bat", commandStr);
                 }
                 // Returns true even when no script was written because inspath is empty or
                 // missing.
