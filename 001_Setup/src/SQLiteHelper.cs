@@ -82,13 +82,13 @@ namespace Setup
             //-------------------SQL実行-------------------
             try
             {
-                object obj = Cmd.ExecuteScalar();
+                object count = Cmd.ExecuteScalar();
                 tx.Commit();
-                if (DBNull.Value != obj && null!=obj)
+                if (DBNull.Value != count && null!=count)
                 {
                     // count(*) is 0 or 1 here, since tbl_name and type='table' match at most one
                     // row.
-                    ret = int.Parse(obj.ToString());
+                    ret = int.Parse(count.ToString());
                 }
                 else ret=0;
 
