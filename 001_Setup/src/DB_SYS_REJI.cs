@@ -67,17 +67,17 @@ namespace Setup
 		}
 
         /// <summary>
-        /// With no transaction given, the update runs on its own connection; otherwise it joins the
-        /// caller's transaction.
+        /// With no command given, the update runs on its own connection; otherwise it runs on the
+        /// caller's command, inside its transaction.
         /// </summary>
-        public static bool UpdateData(int id, String sys_val, out String strErr, DbCommand tx = null)
+        public static bool UpdateData(int id, String sys_val, out String strErr, DbCommand cmd = null)
         {
             SQLiteParameter[] prm = { new SQLiteParameter(":id",id),
                                       new SQLiteParameter(":sys_val",sys_val)};
-            if (null==tx)
+            if (null==cmd)
                 return SQLiteHelper.ExecuteDB(SQL_UPDATE_01, prm, out strErr);
             else
-                return SQLiteHelper.ExecuteDBTx(SQL_UPDATE_01, prm, out strErr,tx);
+                return SQLiteHelper.ExecuteDBTx(SQL_UPDATE_01, prm, out strErr,cmd);
 
         }
         /// <summary>

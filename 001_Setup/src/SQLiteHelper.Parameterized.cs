@@ -33,15 +33,15 @@ namespace Setup
         /// <summary>
         /// Runs one statement with parameters on the caller's command, inside its transaction.
         /// </summary>
-        public static bool ExecuteDBTx(String sql, SQLiteParameter[] prm, out String strErr, DbCommand tx)
+        public static bool ExecuteDBTx(String sql, SQLiteParameter[] prm, out String strErr, DbCommand cmd)
         {
             strErr = null;
             try
             {
-                tx.CommandText = sql;
-                tx.Parameters.Clear();
-                tx.Parameters.AddRange(prm);
-                tx.ExecuteNonQuery();
+                cmd.CommandText = sql;
+                cmd.Parameters.Clear();
+                cmd.Parameters.AddRange(prm);
+                cmd.ExecuteNonQuery();
                 return true;
             }
             catch (Exception ex)
