@@ -460,7 +460,7 @@ namespace Setup
                     client_code_textbox.Text =  clientCode;
                 }
                 // The server address from app settings replaces the designer default; a missing
-                // setting gives null, and EndsWith then throws into the catch below.
+                // setting leaves the box empty, so it holds only "/".
                 server_textbox.Text = ConfigurationManager.AppSettings["server"];
                 if (!server_textbox.Text.EndsWith("/"))
                     server_textbox.Text += "/";
