@@ -357,7 +357,7 @@ namespace cyrenix
                 {
                     // The percent field is parsed as a plain int. A thousands separator or a
                     // decimal point in it throws here.
-                    intwaribiki = (int)int.Parse(kaikei_waribiki.Text);
+                    intwaribiki = int.Parse(kaikei_waribiki.Text);
 
                     // Percent is clamped to 100. With 10% of 1,234 the cut is floor(123.4) = 123.
                     if (intwaribiki > 100) intwaribiki = 100;
@@ -441,7 +441,7 @@ namespace cyrenix
                     decimal wari = 0;
 
                     string count = ksikei_dataGridView1["count", i].Value.ToString();
-                    int countint = (int)(int.Parse(count) + 1);
+                    int countint = int.Parse(count) + 1;
                     // Count is kept at 99 or below. A row already at 99 stays at 99.
                     if (countint == 100) countint--;
                     breakChk = countint;
@@ -467,7 +467,7 @@ namespace cyrenix
                     }
                     // The whole discount cell (flat and percent parts) is taken out of this total.
                     // long.Parse on the price throws for a hand-entered price with decimals.
-                    ksikei_dataGridView1["total", i].Value = ((decimal)(long.Parse(itemcount_) * long.Parse(Itemprice_)) - decimal.Parse(ksikei_dataGridView1["discount", i].Value.ToString()));
+                    ksikei_dataGridView1["total", i].Value = (long.Parse(itemcount_) * long.Parse(Itemprice_) - decimal.Parse(ksikei_dataGridView1["discount", i].Value.ToString()));
                 }
             }
 
@@ -814,17 +814,17 @@ namespace cyrenix
 
                 decimal tanka = decimal.Parse(ksikei_dataGridView1["price", y].Value.ToString());
 
-                Decimal gokei = tanka * (decimal)cnt;
+                Decimal gokei = tanka * cnt;
 
                 if (c["discount", y].Value.ToString() != "0")
                 {
                     decimal n = decimal.Parse(ksikei_dataGridView1["nebikigaku", y].Value.ToString());
-                    decimal newn = n * (decimal)cnt;
+                    decimal newn = n * cnt;
 
                     Double d = (double)tanka * double.Parse(ksikei_dataGridView1["wariritu", y].Value.ToString()) / 100;
 
                     decimal ww = (decimal)Math.Floor(d);
-                    ww = ww * (decimal)cnt;
+                    ww = ww * cnt;
 
                     ksikei_dataGridView1["discount", y].Value = (newn + ww).ToString();
                     // Here both the flat and the percent parts of the discount are taken out of
@@ -843,16 +843,16 @@ namespace cyrenix
                 c["count", y].Value = cnt.ToString();
                 decimal tanka = decimal.Parse(ksikei_dataGridView1["price", y].Value.ToString());
 
-                Decimal gokei = tanka * (decimal)cnt;
+                Decimal gokei = tanka * cnt;
                 if (c["discount", y].Value.ToString() != "0")
                 {
                     decimal n = decimal.Parse(ksikei_dataGridView1["nebikigaku", y].Value.ToString());
-                    decimal newn = n * (decimal)cnt;
+                    decimal newn = n * cnt;
 
                     Double d = (double)tanka * double.Parse(ksikei_dataGridView1["wariritu", y].Value.ToString()) / 100;
 
                     decimal ww = (decimal)Math.Floor(d);
-                    ww = ww * (decimal)cnt;
+                    ww = ww * cnt;
 
                     ksikei_dataGridView1["discount", y].Value = (newn + ww).ToString();
                     gokei = gokei - newn - ww;
