@@ -763,7 +763,7 @@ namespace cyrenix
                     logger.Debug("実行SQL[" + sql + "]");
                     com = new SQLiteCommand(sql, cn);
                     com.Parameters.AddRange(parameters);
-                    int num = com.ExecuteNonQuery();
+                    com.ExecuteNonQuery();
 
                     com = new SQLiteCommand("commit", cn);
                     com.ExecuteNonQuery();
@@ -867,11 +867,11 @@ namespace cyrenix
                     com = new SQLiteCommand(sql, cn);
                     com.Parameters.AddWithValue("@memo", kaiten_memo.Text);
                     com.Parameters.AddWithValue("@weather", weather);
-                    int num = com.ExecuteNonQuery();
+                    com.ExecuteNonQuery();
 
                     //immit
                     com = new SQLiteCommand("commit", cn);
-                    num = com.ExecuteNonQuery();
+                    com.ExecuteNonQuery();
                 }
                 catch (Exception ex)
                 {

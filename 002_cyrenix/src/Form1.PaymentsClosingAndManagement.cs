@@ -495,7 +495,7 @@ namespace cyrenix
                 {
                     logger.Debug("実行SQL[" + sql + "]");
                     cmd = new SQLiteCommand(sql, cn);
-                    int rt = cmd.ExecuteNonQuery();
+                    cmd.ExecuteNonQuery();
                     cmd = new SQLiteCommand("commit", cn);
                     cmd.ExecuteNonQuery();
                 }

@@ -129,7 +129,7 @@ namespace cyrenix
                         command.Parameters.AddWithValue("@item_cnt", Convert.ToString(ksikei_dataGridView1.Rows[i].Cells["count"].Value));
                         command.Parameters.AddWithValue("@item_nebiki", Convert.ToString(ksikei_dataGridView1.Rows[i].Cells["discount"].Value));
                         command.Parameters.AddWithValue("@kingaku", Convert.ToString(ksikei_dataGridView1.Rows[i].Cells["total"].Value));
-                        int aaa = command.ExecuteNonQuery();
+                        command.ExecuteNonQuery();
                         // Advanced only after a successful insert, keeping ids gapless within this
                         // slip.
                         maxr++;
@@ -158,7 +158,7 @@ namespace cyrenix
                     {
                         command.Parameters.AddWithValue("@ninzu" + n, Convert.ToString(ninzu[n]));
                     }
-                    int bbb = command.ExecuteNonQuery();
+                    command.ExecuteNonQuery();
 
                     command = new SQLiteCommand("commit", conn);
                     command.ExecuteNonQuery();
@@ -784,7 +784,7 @@ namespace cyrenix
                     {
                         command.Parameters.AddRange(parameters);
                     }
-                    int aaa = command.ExecuteNonQuery();
+                    command.ExecuteNonQuery();
                     command = new SQLiteCommand("commit", conn);
                     command.ExecuteNonQuery();
 
