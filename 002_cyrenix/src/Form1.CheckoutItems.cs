@@ -914,16 +914,16 @@ namespace cyrenix
                 intseikyugakuWK = "0";
             }
 
-            String intrmkonikiWK = kaikei_goukei_kingaku.Text;
-            if (intrmkonikiWK == null || intrmkonikiWK == "")
+            String intgoukeiWK = kaikei_goukei_kingaku.Text;
+            if (intgoukeiWK == null || intgoukeiWK == "")
             {
-                intrmkonikiWK = "0";
+                intgoukeiWK = "0";
             }
 
-            String intinriWK = kaikei_warigaku.Text;
-            if (intinriWK == null || intinriWK == "")
+            String intwarigakuWK = kaikei_warigaku.Text;
+            if (intwarigakuWK == null || intwarigakuWK == "")
             {
-                intinriWK = "0";
+                intwarigakuWK = "0";
             }
 
             String intnebikiWK = kaikei_nebiki.Text;
@@ -945,7 +945,7 @@ namespace cyrenix
                 taxWK = "0";
             }
 
-            kaikei_sub2 kaikei_Sub2 = new kaikei_sub2(decimal.Parse(intseikyugakuWK), decimal.Parse(intrmkonikiWK), decimal.Parse(intinriWK), decimal.Parse(intnebikiWK), int.Parse(intninzuWK), decimal.Parse(taxWK), today_date, kaiten_kaisu);
+            kaikei_sub2 kaikei_Sub2 = new kaikei_sub2(decimal.Parse(intseikyugakuWK), decimal.Parse(intgoukeiWK), decimal.Parse(intwarigakuWK), decimal.Parse(intnebikiWK), int.Parse(intninzuWK), decimal.Parse(taxWK), today_date, kaiten_kaisu);
             kaikei_Sub2.ShowDialog(this);
         }
     }

@@ -24,25 +24,25 @@ namespace cyrenix
             {
                 return;
             }
-            string setrebate = kaikei_seikyu.Text;
-            if (setrebate == null || setrebate == "")
+            string setseikyu = kaikei_seikyu.Text;
+            if (setseikyu == null || setseikyu == "")
             {
-                setrebate = "0";
+                setseikyu = "0";
             }
-            string setpoint = kaikei_goukei_kingaku.Text;
-            if (setpoint == null || setpoint == "")
+            string setgoukei = kaikei_goukei_kingaku.Text;
+            if (setgoukei == null || setgoukei == "")
             {
-                setpoint = "0";
+                setgoukei = "0";
             }
             string setwaribiki = kaikei_warigaku.Text;
             if (setwaribiki == null || setwaribiki == "")
             {
                 setwaribiki = "0";
             }
-            string setdrebate = kaikei_nebiki.Text;
-            if (setdrebate == null || setdrebate == "")
+            string setnebiki = kaikei_nebiki.Text;
+            if (setnebiki == null || setnebiki == "")
             {
-                setdrebate = "0";
+                setnebiki = "0";
             }
             string setninzu = kaikei_ninzu_lab.Text;
             if (setninzu == null || setninzu == "")
@@ -59,11 +59,11 @@ namespace cyrenix
             // and to the discount passed to it, so the dialog sees the pre-discount figure
             // alongside the full discount. An empty kaikei_itemwarikei makes decimal.Parse throw
             // here, since only the other fields get a "0" default.
-            setpoint = (decimal.Parse(setpoint) + decimal.Parse(kaikei_itemwarikei.Text)).ToString();
-            setdrebate = (decimal.Parse(setdrebate) + decimal.Parse(kaikei_itemwarikei.Text)).ToString();
+            setgoukei = (decimal.Parse(setgoukei) + decimal.Parse(kaikei_itemwarikei.Text)).ToString();
+            setnebiki = (decimal.Parse(setnebiki) + decimal.Parse(kaikei_itemwarikei.Text)).ToString();
             // Any empty field was defaulted to "0" above; non-numeric text still throws
             // FormatException before the dialog opens.
-            kaikei_sub2 kaikei_Sub2 = new kaikei_sub2(decimal.Parse(setrebate), decimal.Parse(setpoint), decimal.Parse(setwaribiki), decimal.Parse(setdrebate), int.Parse(setninzu), decimal.Parse(settax), today_date, kaiten_kaisu);
+            kaikei_sub2 kaikei_Sub2 = new kaikei_sub2(decimal.Parse(setseikyu), decimal.Parse(setgoukei), decimal.Parse(setwaribiki), decimal.Parse(setnebiki), int.Parse(setninzu), decimal.Parse(settax), today_date, kaiten_kaisu);
             kaikei_Sub2.ShowDialog(this);
 
             // A cancelled payment leaves the grid, head counts and database untouched so the sale
@@ -266,12 +266,12 @@ namespace cyrenix
         /// </summary>
         private void kaikei_nebiki_MouseClick(object sender, MouseEventArgs e)
         {
-            string setnyukin = kaikei_nebiki.Text;
-            if (setnyukin == null || setnyukin == "")
+            string setnebiki = kaikei_nebiki.Text;
+            if (setnebiki == null || setnebiki == "")
             {
-                setnyukin = "0";
+                setnebiki = "0";
             }
-            numberInput_sub numberInput_Sub = new numberInput_sub(decimal.Parse(setnyukin), 8);
+            numberInput_sub numberInput_Sub = new numberInput_sub(decimal.Parse(setnebiki), 8);
             numberInput_Sub.ShowDialog(this);
             this.kaikei_nebiki.Text = numberInput_Sub.getString();
             this.kaikei_waribiki.Text = "0";
@@ -279,12 +279,12 @@ namespace cyrenix
         }
         private void kaikei_waribiki_MouseClick(object sender, MouseEventArgs e)
         {
-            string setnyukin = kaikei_waribiki.Text;
-            if (setnyukin == null || setnyukin == "")
+            string setwaribiki = kaikei_waribiki.Text;
+            if (setwaribiki == null || setwaribiki == "")
             {
-                setnyukin = "0";
+                setwaribiki = "0";
             }
-            numberInput_sub numberInput_Sub = new numberInput_sub(decimal.Parse(setnyukin), 2);
+            numberInput_sub numberInput_Sub = new numberInput_sub(decimal.Parse(setwaribiki), 2);
             numberInput_Sub.ShowDialog(this);
             this.kaikei_nebiki.Text = "0";
             this.kaikei_waribiki.Text = numberInput_Sub.getString();
