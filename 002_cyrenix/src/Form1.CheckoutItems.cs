@@ -291,7 +291,7 @@ namespace cyrenix
             decimal intwarigaku = 0;
 
             decimal seikyugaku = 0;
-            decimal nebikigaku = 0;
+            decimal goukei_tax = 0;
             decimal waribikigaku = 0;
 
             decimal nebi_tax = 0;
@@ -332,7 +332,7 @@ namespace cyrenix
 
                 // Tax share of a tax-inclusive total is total*rate/(100+rate), floored. With rate
                 // 10 and a total of 1,100 this gives 1,100*10/110 = 100.
-                nebikigaku = Math.Floor((returnGokei * tax) / (100 + tax));
+                goukei_tax = Math.Floor((returnGokei * tax) / (100 + tax));
 
 
                 // The bill discount box may already hold a thousands-separated value from the
@@ -384,7 +384,7 @@ namespace cyrenix
                 kaikei_seikyu.Text = String.Format("{0:#,0}", seikyugaku);
 
                 kaikei_warigaku.Text = String.Format("{0:#,0}", intwarigaku);
-                kaikei_tax.Text = String.Format("{0:#,0}", nebikigaku);
+                kaikei_tax.Text = String.Format("{0:#,0}", goukei_tax);
                 kaikei_nebiki_tax.Text = String.Format("{0:#,0}", nebi_tax);
                 kaikei_waribiki_tax.Text = String.Format("{0:#,0}", wari_tax);
 
