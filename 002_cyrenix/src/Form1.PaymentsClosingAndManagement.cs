@@ -145,7 +145,7 @@ namespace cyrenix
                         shiharai_ListView1.Items.Clear();
 
                         // 先頭に新規項目を登録しておく
-                        string[] arr_item, item;
+                        string[] arr_item;
                         // "-1" in the first column marks the new-entry row, so
                         // getShiharaiListView1SelectIndex returns -1 for it and shiharai_new_Click
                         // inserts instead of updating; the rows read below are numbered from 1.
@@ -173,9 +173,8 @@ namespace cyrenix
                             arr_item[4] = (reader.GetString(6));
                             arr_item[5] = reader.GetInt32(5).ToString();
                             arr_item[6] = reader.GetInt32(7).ToString();
-                            item = arr_item;
 
-                            shiharai_ListView1.Items.Add(new ListViewItem(item));
+                            shiharai_ListView1.Items.Add(new ListViewItem(arr_item));
                             // Maps the row number shown in the list to the stored date_index
                             // (column 5), which the select, update and delete statements use as
                             // their key. Any change to the list order must keep this in step.
