@@ -98,7 +98,7 @@ namespace cyrenix
                     // example 12000 becomes "12,000"; an empty or non-integer value throws here.
                     shiharai_kingaku.Text = String.Format("{0:#,0}", int.Parse(kingaku));
                     shiharai_memo_txt.Text = memo;
-                    shiharai_aitesaki.Text = (kokyaku);
+                    shiharai_aitesaki.Text = kokyaku;
                     shiharai_aitesaki_id.Text = kokyaku_id;
                     shiharai_del.Enabled = true;
                     shiharai_new.Enabled = true;
@@ -170,7 +170,7 @@ namespace cyrenix
                             arr_item[1] = reader.GetString(1);
                             arr_item[2] = String.Format("{0:#,0}", reader.GetDecimal(3));
                             arr_item[3] = reader.GetString(4);
-                            arr_item[4] = (reader.GetString(6));
+                            arr_item[4] = reader.GetString(6);
                             arr_item[5] = reader.GetInt32(5).ToString();
                             arr_item[6] = reader.GetInt32(7).ToString();
 
@@ -222,10 +222,10 @@ namespace cyrenix
                         reader.Read();
                         // SQL NULL comes back as DBNull rather than null, and DBNull.ToString()
                         // gives an empty string, so a missing code yields "".
-                        naiyou = ((reader.GetValue(2)) ?? "").ToString();
-                        kingaku = (reader.GetInt32(3)).ToString();
-                        memo = (reader.GetString(4));
-                        kokyaku = (reader.GetString(5));
+                        naiyou = (reader.GetValue(2) ?? "").ToString();
+                        kingaku = reader.GetInt32(3).ToString();
+                        memo = reader.GetString(4);
+                        kokyaku = reader.GetString(5);
                         kokyaku_id = reader.GetInt32(6).ToString();
                         reader.Close();
                         cn.Close();
@@ -938,13 +938,13 @@ namespace cyrenix
                         reader.Read();
                         // sum() over no rows gives NULL, which arrives as DBNull and turns into
                         // "", so the checks below replace it with "0".
-                        uriage = ((reader.GetValue(0)) ?? "0").ToString();
-                        tax = ((reader.GetValue(1)) ?? "0").ToString();
-                        wari = ((reader.GetValue(2)) ?? "0").ToString();
-                        nebi = ((reader.GetValue(3)) ?? "0").ToString();
-                        utigen = ((reader.GetValue(4)) ?? "0").ToString();
-                        utita = ((reader.GetValue(5)) ?? "0").ToString();
-                        ninzu = ((reader.GetValue(6)) ?? "0").ToString();
+                        uriage = (reader.GetValue(0) ?? "0").ToString();
+                        tax = (reader.GetValue(1) ?? "0").ToString();
+                        wari = (reader.GetValue(2) ?? "0").ToString();
+                        nebi = (reader.GetValue(3) ?? "0").ToString();
+                        utigen = (reader.GetValue(4) ?? "0").ToString();
+                        utita = (reader.GetValue(5) ?? "0").ToString();
+                        ninzu = (reader.GetValue(6) ?? "0").ToString();
                         reader.Close();
                         cn.Close();
                     }
