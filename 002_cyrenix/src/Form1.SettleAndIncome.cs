@@ -842,7 +842,7 @@ namespace cyrenix
             sonota_nyushyukin_btn_init();
             Button sebtn = (Button)o;
             // The selected button is the only one shown in the highlight colour;
-            // getSelectSonotaNyukinBtn presumably reads this state.
+            // getSelectSonotaNyukinBtn reads this state.
             sebtn.BackColor = Color.FromArgb(59, 89, 152);
             sebtn.ForeColor = Color.White;
         }
