@@ -178,7 +178,7 @@ namespace cyrenix
                 }
             }
 
-            // The table refresh runs on a pool thread after commit and is not awaited, so the
+            // The purge of old rows runs on a pool thread after commit and is not awaited, so the
             // drawer opens without waiting for it.
             Task u_dbt = Task.Factory.StartNew(() => dbTableUpdate());
 
