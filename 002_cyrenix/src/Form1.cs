@@ -10,7 +10,7 @@ namespace cyrenix
     public partial class Form1 : System.Windows.Forms.Form
     {
         private const int HOJIKIKAN = 183;
-        private const int DEL_TABLE_NUM = 8; // 何世代前まで保存しているか
+        private const int DEL_TABLE_NUM = 8; // DEL_FROM のテーブル数
         private static readonly ILog logger = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPage1;
